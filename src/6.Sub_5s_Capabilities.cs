@@ -1,3 +1,4 @@
+using AJBauer;
 using System;
 using System.Threading;
 using System.Windows.Forms;

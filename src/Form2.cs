@@ -1,3 +1,4 @@
+using AJBauer;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;

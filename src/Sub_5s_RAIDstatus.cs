@@ -1,3 +1,4 @@
+using AJBauer;
 using System;
 
 namespace QuataRen

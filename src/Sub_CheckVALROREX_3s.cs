@@ -1,3 +1,4 @@
+using AJBauer;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using QuataRen.Properties;
+using AJBauer;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.IO.Ports;
 //File所需
 using System.IO;
-//Mouse Control所需
-using AJBauer.MouseControl;
 //SQL所需
 using Npgsql;
 using System.IO.Pipes;
