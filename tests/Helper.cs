@@ -1,0 +1,76 @@
+using AJBauer;
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace QuataRen.Tests
+{
+    // Each test starts from empty Global lists, its own settings file, log folder and drives file.
+    static class Helper
+    {
+        public static string Folder = Path.Combine(Path.GetTempPath(), "QuataRen.Tests");
+        public static string Devices = Path.Combine(Folder, "devices.ini");
+        public static string LogFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "QuataRen_LOG");
+
+        public static void Reset(string settings = null)
+        {
+            foreach (FieldInfo field in typeof(Global).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                if (field.GetValue(null) is IList list && !field.FieldType.IsArray)
+                    list.Clear();
+            }
+            Global.combine_hdd_info = new _COMBINE_HDD_INFO[4];
+            Global.NeedToScan = Global.BuzzerEvent = Global.StarFail = false;
+            Directory.CreateDirectory(Folder);
+            if (Directory.Exists(LogFolder))
+                Directory.Delete(LogFolder, true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devices.ini"), Devices, true);
+            Environment.SetEnvironmentVariable("VALROREX_DEVICES", Devices);
+            Sub_WRconfig.INI_FILE = Path.Combine(Folder, "settings.ini");
+            File.Delete(Sub_WRconfig.INI_FILE);
+            if (settings != null)
+                File.WriteAllText(Sub_WRconfig.INI_FILE, settings);
+        }
+
+        // Sets Field=value inside the drive's [drive] section of the drives file.
+        public static void SetDevice(int drive, string field, string value)
+        {
+            string[] sections = Regex.Split(File.ReadAllText(Devices), @"(?=^\[drive\])", RegexOptions.Multiline);
+            sections[drive + 1] = Regex.Replace(sections[drive + 1], "^" + Regex.Escape(field) + "=.*$", field + "=" + value, RegexOptions.Multiline);
+            File.WriteAllText(Devices, string.Concat(sections));
+        }
+
+        public static Form_Main Start()
+        {
+            Form_Main form = new Form_Main();
+            form.Show();
+            return form;
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static ToolStripMenuItem Menu(Form form, string name)
+        {
+            return form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(x => x.DropDownItems.Cast<ToolStripItem>()).OfType<ToolStripMenuItem>().First(x => x.Name == name);
+        }
+
+        public static string Text(Control form, string name)
+        {
+            return Find<Control>(form, name).Text.Replace("\0", "").Trim();
+        }
+
+        // Everything logged today under one log folder (a device code name or "System").
+        public static string Log(string folder)
+        {
+            string path = Path.Combine(LogFolder, folder, DateTime.Now.ToString("yyyy-MM-dd") + ".csv");
+            return File.Exists(path) ? File.ReadAllText(path) : "";
+        }
+    }
+}
