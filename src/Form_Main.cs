@@ -2,6 +2,7 @@ using AJBauer;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace QuataRen
@@ -29,6 +30,7 @@ namespace QuataRen
         internal StateMachine State = StateMachine.Inital;
         int ReconnectCount = 0;
         DateTime LastScan = DateTime.Now;
+        Dictionary<int, string[]> SATAprevious = new Dictionary<int, string[]>();
 
         public Form_Main()
         {
@@ -174,16 +176,23 @@ namespace QuataRen
                     case StateMachine.SATAmode:
                         if (sub_CheckSATA.CheckAllSATA())
                         {
-                            foreach (SettingPort item in Global.WannaConnectList.FindAll(x => x.TransferMode == "SATA"))
+                            //顯示中的ARAID最後讀, Pri/Sec狀態框留在它的狀態
+                            foreach (SettingPort item in Global.WannaConnectList.FindAll(x => x.TransferMode == "SATA").OrderBy(x => x.ReadSequence == Global.OriginalSelectNumber))
                             {
                                 int n = item.ReadSequence;
                                 sub_CheckVALROREX_3s.CheckValrorex_3500_M300(n, null, null);
                                 sub_5s_Capabilities.Valrorex_5S_GET_CAPABILITIES(n);
                                 sub_5s_RAIDstatus.Valrorex_5S_GET_RAID_STATUS(n);
                                 sub_5s_DiskStatus.Valrorex_5S_GET_DISK_STATUS(n);
+                                //上一輪這台ARAID的Rebuild及狀態
+                                string[] previous;
+                                if (SATAprevious.TryGetValue(n, out previous))
+                                {
+                                    Global.SATArebuild = previous[0];
+                                    Global.SATA_Status = previous[1];
+                                }
                                 Sub_Log.SATArebuild(n, Global.combine_hdd_info[n].RAID_Rebuild, Global.combine_hdd_info[n].RAID_System_Status);
-                                Global.SATArebuild = Global.combine_hdd_info[n].RAID_Rebuild;
-                                Global.SATA_Status = Global.combine_hdd_info[n].RAID_System_Status;
+                                SATAprevious[n] = new string[] { Global.SATArebuild = Global.combine_hdd_info[n].RAID_Rebuild, Global.SATA_Status = Global.combine_hdd_info[n].RAID_System_Status };
                             }
                         }
                         State = StateMachine.Compare;
@@ -192,7 +201,7 @@ namespace QuataRen
                         sub_AlarmCompare.AlarmCheck(RichTextBox_Event);
                         foreach (string line in Global.CatchList)
                         {
-                            RichTextBox_Event.AppendText(DateTime.Now.ToString("HH:mm:ss") + line);
+                            RichTextBox_Event.AppendText(line);
                         }
                         Global.CatchList.Clear();
                         sub_AlarmCompare.DefaultAlarmSwitch();

@@ -1,0 +1,81 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuataRen.Tests
+{
+    public class MonitorTests
+    {
+        const string Enclosure3500 = "AS VALROREX 3500 RAID1-A35F0012345678";
+        const string Enclosure5000 = "AS VALROREX 5000 RAID1-A50F0087654321";
+        // MinTemp, MaxTemp, Fan for each enclosure
+        const string AlarmLimits = "<AlarmSettingList>\n10\n50\n1000\n10\n50\n1000\n</AlarmSettingList>\n";
+
+        [Fact]
+        public void SataPassRaisesTemperatureAlarm()
+        {
+            Helper.Reset(AlarmLimits);
+            Helper.SetDevice(1, "CurrentTemp", "61");
+            using (Form_Main form = Helper.Start())
+            {
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.Equal("61℃", Helper.Text(form, "Label_Temperature"));
+                Assert.Equal(61, Helper.Find<AJBauer.AGauge>(form, "aGauge_Temperature").Value);
+                Assert.Contains(" ! Alarm :  Detect " + Enclosure3500 + " current temperature is out of range ! ", Helper.Find<RichTextBox>(form, "RichTextBox_Event").Text);
+                Assert.Empty(Global.CatchList);
+                Assert.Contains("Temp_Failed : 61", Helper.Log(Enclosure3500));
+                Assert.Contains("VALROREX_Temperature : 61℃", Helper.Log(Enclosure3500));
+                Assert.DoesNotContain("Temp_Failed", Helper.Log(Enclosure5000));
+            }
+        }
+
+        [Fact]
+        public void SataPassShowsDiskOffAndBuzzerChoiceIsSaved()
+        {
+            Helper.Reset();
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.SetDevice(1, "HDState", "0x42");
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.True(Helper.Find<CheckBox>(form, "CheckBox_SecOff").Checked);
+                Assert.True(Helper.Find<CheckBox>(form, "CheckBox_PriOK").Checked);
+                Assert.Equal("Single Disk", Helper.Text(form, "Label_SystemStatus"));
+                Assert.Contains("VALROREX_SecDiskInfo :  ,  ,  , OFF", Helper.Log(Enclosure3500));
+
+                Helper.Find<RadioButton>(form, "RadioButton_BuzzerOff").PerformClick();
+                Assert.False(Global.SATValrorexInfoList.Find(x => x.ReadSequence == 1).BuzzerSwitch);
+                Assert.Contains("<BuzzerSwitch>\nOff\n", File.ReadAllText(Sub_WRconfig.INI_FILE).Replace("\r", ""));
+            }
+        }
+
+        [Fact]
+        public void FiveThousandRebuildIsShownAndLoggedToTheEnd()
+        {
+            Helper.Reset();
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.Menu(form, "MenuNext02").PerformClick();
+                Helper.SetDevice(2, "g_Volume0_Status", "2");
+                Helper.SetDevice(2, "g_Volume0_Tag_LBA", "0 0 0 0 0x3A 0x38 0x60 0x58");
+                Helper.SetDevice(2, "g_Port1_Status", "1");
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.Equal("Rebuilding", Helper.Text(form, "Label_SystemStatus"));
+                Assert.Equal("Status :  Pri   →   Sec", Helper.Text(form, "label_T_Rebuilding"));
+                Assert.Equal(25, Helper.Find<MyProgressBar>(form, "MyProgressBar_Rebuild").Value);
+                Assert.Contains("SATA_Rebuild_Start", Helper.Log(Enclosure5000));
+                Assert.Contains("SATA_Rebuild : 25%", Helper.Log(Enclosure5000));
+
+                Helper.SetDevice(2, "g_Volume0_Status", "0");
+                Helper.SetDevice(2, "g_Volume0_Tag_LBA", "0 0 0 0 0 0 0 0");
+                Helper.SetDevice(2, "g_Port1_Status", "0");
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.Equal("Normal", Helper.Text(form, "Label_SystemStatus"));
+                Assert.Contains("SATA_Rebuild_Finish", Helper.Log(Enclosure5000));
+            }
+        }
+    }
+}
