@@ -26,6 +26,7 @@ namespace QuataRen.Tests
             Global.combine_hdd_info = new _COMBINE_HDD_INFO[4];
             Global.NeedToScan = Global.BuzzerEvent = Global.StarFail = false;
             Directory.CreateDirectory(Folder);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             if (Directory.Exists(LogFolder))
                 Directory.Delete(LogFolder, true);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devices.ini"), Devices, true);
@@ -64,6 +65,22 @@ namespace QuataRen.Tests
         public static string Text(Control form, string name)
         {
             return Find<Control>(form, name).Text.Replace("\0", "").Trim();
+        }
+
+        // Runs the action on the first open form of type T once it is shown, e.g. inside a modal dialog's loop.
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer() { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form != null && form.Visible)
+                {
+                    timer.Dispose();
+                    action(form);
+                }
+            };
+            timer.Start();
         }
 
         // Everything logged today under one log folder (a device code name or "System").
