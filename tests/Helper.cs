@@ -73,7 +73,7 @@ namespace QuataRen.Tests
             Timer timer = new Timer() { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().LastOrDefault();
                 if (form != null && form.Visible)
                 {
                     timer.Dispose();

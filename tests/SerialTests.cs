@@ -1,0 +1,114 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QuataRen.Tests
+{
+    public class SerialTests
+    {
+        const string Port = "/dev/ttyUSB9";
+        const string Enclosure3500 = "AS VALROREX 3500 RAID1-A35F0012345678";
+
+        // The RS232 stand-in enclosure (stubs/enclosure.py) on a pseudo-terminal linked as Port.
+        sealed class Enclosure : IDisposable
+        {
+            Process process;
+
+            public Enclosure()
+            {
+                string folder = AppDomain.CurrentDomain.BaseDirectory;
+                process = Process.Start(new ProcessStartInfo("python3", "enclosure.py " + Port + " enclosure.ini")
+                {
+                    WorkingDirectory = folder, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
+                });
+                process.StandardOutput.ReadLine();
+            }
+
+            public void Send(string line)
+            {
+                process.StandardInput.WriteLine(line);
+                Thread.Sleep(300);
+            }
+
+            public void Dispose()
+            {
+                process.StandardInput.Close();
+                process.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void SerialPortDialogConnectsEnclosureAndItsEventsAreShown()
+        {
+            Helper.Reset();
+            using (Enclosure enclosure = new Enclosure())
+            using (Form_Main form = Helper.Start())
+            {
+                form.Timer_Monitor_Tick(null, null);
+                bool? refused = null;
+                Helper.WhenShown<Form_SerialPort>(dialog =>
+                {
+                    Helper.Find<ComboBox>(dialog, "ComboBox_COMport01").SelectedItem = Port;
+                    Helper.Find<ComboBox>(dialog, "ComboBox_COMport02").SelectedItem = Port;
+                    Helper.WhenShown<Form>(message =>
+                    {
+                        refused = !Global.SerialPortReferenceList.Any(x => x.IsOpen) && Global.ConnectCOMportList.Count == 0;
+                        message.Close();
+                        Helper.Find<ComboBox>(dialog, "ComboBox_COMport02").SelectedItem = "";
+                        Helper.Find<Button>(dialog, "Button_Connect").PerformClick();
+                    });
+                    Helper.Find<Button>(dialog, "Button_Connect").PerformClick();
+                });
+                Helper.Menu(form, "MenuItem_SerialPort").PerformClick();
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.True(refused);
+                Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
+                Assert.Equal(Port, Helper.Text(form, "Label_SerialPortStatus"));
+                Assert.Equal("38℃", Helper.Text(form, "Label_Temperature"));
+                Assert.Equal("1125 RPM", Helper.Text(form, "Label_Fan"));
+                Assert.Equal("WDC WD5000AAKX-00ERMA0", Helper.Text(form, "Label_PriHDD"));
+                Assert.Equal("465 GB / 976773168", Global.combine_hdd_info[1].RAID_System_Capacity);
+                Assert.Contains("<LastRS232List>\n" + Enclosure3500 + "\n" + Port + "\n", File.ReadAllText(Sub_WRconfig.INI_FILE));
+
+                enclosure.Send("DX");
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Contains("VALROREX 35 (23456) Detect Pri disk has been removed", Helper.Find<RichTextBox>(form, "RichTextBox_Event").Text);
+                Assert.Contains("RS232_HDD_Remove : Pri Disk", Helper.Log(Enclosure3500));
+
+                enclosure.Send("RXY045");
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Contains("VALROREX 35 (23456)  Rebuilding : Pri → Sec , 45%", Helper.Find<RichTextBox>(form, "RichTextBox_Event").Text);
+                Assert.Contains("RS232_Pri->Sec : 045%", Helper.Log(Enclosure3500));
+            }
+        }
+
+        [Fact]
+        public void RememberedPortConnectsAtStartFallsBackToSataAndReconnects()
+        {
+            Helper.Reset("<LastRS232List>\n" + Enclosure3500 + "\n" + Port + "\n</LastRS232List>\n");
+            Enclosure enclosure = new Enclosure();
+            using (Form_Main form = Helper.Start())
+            {
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
+                Assert.Contains("AutoActiveRS232 : AS VALROREX 3500 RAID1 , " + Port, Helper.Log(Enclosure3500));
+
+                enclosure.Dispose();
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Equal("SATA", Helper.Text(form, "Label_TransferMode"));
+                Assert.Contains("RS232_NoRespond", Helper.Log(Enclosure3500));
+
+                enclosure = new Enclosure();
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
+                Assert.Contains("ReconnectOK", Helper.Log(Enclosure3500));
+            }
+            enclosure.Dispose();
+        }
+    }
+}
