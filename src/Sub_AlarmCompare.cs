@@ -82,8 +82,8 @@ namespace QuataRen
 
             if (Global.HealthSMARTlist.Count > 0)
             {
-                // Index i is used in HealthSMARTlist and SATAllinfoList, so both must be at least
-                // as long as OriginalVALROREXName.
+                // Index i is used in HealthSMARTlist, so it must be at least as long as
+                // OriginalVALROREXName; the entry's ReadSequence picks the drive in SATAllinfoList.
                 for (int i = 0; i < Global.OriginalVALROREXName.Count; i++)
                 {
                     if (AlarmZero5(i))
@@ -255,17 +255,17 @@ namespace QuataRen
             // 999999 marks an attribute value that was not read, so it never raises an alarm.
             if (Global.HealthSMARTlist[WhichVALROREX].Zero5 != 999999 && Global.HealthSMARTlist[WhichVALROREX].Zero5 > Global.HealthSettingList[0].Zero5)
             {
-                Global.SATAllinfoList[WhichVALROREX].Zero5LogCount = Global.SATAllinfoList[WhichVALROREX].Zero5LogCount + 1;
+                Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].Zero5LogCount = Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].Zero5LogCount + 1;
                 
                 // Same 1, 10, 19 pattern as MailedCheck: the alarm fires and is logged only on
                 // those readings.
-                if (Global.SATAllinfoList[WhichVALROREX].Zero5LogCount == 1 || Global.SATAllinfoList[WhichVALROREX].Zero5LogCount == 10)
+                if (Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].Zero5LogCount == 1 || Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].Zero5LogCount == 10)
                 {
                     AlarmZero5Flag = true;
 
-                    Sub_Log.WriteLog(Global.SATAllinfoList[WhichVALROREX].CodeName, WhichVALROREX, "62", "05_Failed : " + Global.HealthSMARTlist[WhichVALROREX].Zero5);
+                    Sub_Log.WriteLog(Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].CodeName, Global.HealthSMARTlist[WhichVALROREX].ReadSequence, "62", "05_Failed : " + Global.HealthSMARTlist[WhichVALROREX].Zero5);
 
-                    Global.SATAllinfoList[WhichVALROREX].Zero5LogCount = 1;
+                    Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].Zero5LogCount = 1;
                 }
             }
             else
@@ -281,15 +281,15 @@ namespace QuataRen
             bool AlarmC5Flag = false;
             if (Global.HealthSMARTlist[WhichVALROREX].C5 != 999999 && Global.HealthSMARTlist[WhichVALROREX].C5 > Global.HealthSettingList[0].C5)
             {
-                Global.SATAllinfoList[WhichVALROREX].C5LogCount = Global.SATAllinfoList[WhichVALROREX].C5LogCount + 1;
+                Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C5LogCount = Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C5LogCount + 1;
 
-                if (Global.SATAllinfoList[WhichVALROREX].C5LogCount == 1 || Global.SATAllinfoList[WhichVALROREX].C5LogCount == 10)
+                if (Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C5LogCount == 1 || Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C5LogCount == 10)
                 {
                     AlarmC5Flag = true;
 
-                    Sub_Log.WriteLog(Global.SATAllinfoList[WhichVALROREX].CodeName, WhichVALROREX, "63", "C5_Failed : " + Global.HealthSMARTlist[WhichVALROREX].C5);
+                    Sub_Log.WriteLog(Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].CodeName, Global.HealthSMARTlist[WhichVALROREX].ReadSequence, "63", "C5_Failed : " + Global.HealthSMARTlist[WhichVALROREX].C5);
 
-                    Global.SATAllinfoList[WhichVALROREX].C5LogCount = 1;
+                    Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C5LogCount = 1;
                 }
             }
             else
@@ -305,15 +305,15 @@ namespace QuataRen
             bool AlarmC6Flag = false;
             if (Global.HealthSMARTlist[WhichVALROREX].C6 != 999999 && Global.HealthSMARTlist[WhichVALROREX].C6 > Global.HealthSettingList[0].C6)
             {
-                Global.SATAllinfoList[WhichVALROREX].C6LogCount = Global.SATAllinfoList[WhichVALROREX].C6LogCount + 1;
+                Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C6LogCount = Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C6LogCount + 1;
 
-                if (Global.SATAllinfoList[WhichVALROREX].C6LogCount == 1 || Global.SATAllinfoList[WhichVALROREX].C6LogCount == 10)
+                if (Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C6LogCount == 1 || Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C6LogCount == 10)
                 {
                     AlarmC6Flag = true;
 
-                    Sub_Log.WriteLog(Global.SATAllinfoList[WhichVALROREX].CodeName, WhichVALROREX, "64", "C6_Failed : " + Global.HealthSMARTlist[WhichVALROREX].C6);
+                    Sub_Log.WriteLog(Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].CodeName, Global.HealthSMARTlist[WhichVALROREX].ReadSequence, "64", "C6_Failed : " + Global.HealthSMARTlist[WhichVALROREX].C6);
 
-                    Global.SATAllinfoList[WhichVALROREX].C6LogCount = 1;
+                    Global.SATAllinfoList[Global.HealthSMARTlist[WhichVALROREX].ReadSequence].C6LogCount = 1;
                 }
             }
             else

@@ -37,11 +37,13 @@ namespace QuataRen.Tests
                 File.WriteAllText(Sub_WRconfig.INI_FILE, settings);
         }
 
-        // Sets Field=value inside the drive's [drive] section of the drives file.
+        // Sets Field=value inside the drive's [drive] section of the drives file; a field such as
+        // "Attribute=0xC5 " names the one line that starts so.
         public static void SetDevice(int drive, string field, string value)
         {
+            string start = field.Contains("=") ? field : field + "=";
             string[] sections = Regex.Split(File.ReadAllText(Devices), @"(?=^\[drive\])", RegexOptions.Multiline);
-            sections[drive + 1] = Regex.Replace(sections[drive + 1], "^" + Regex.Escape(field) + "=.*$", field + "=" + value, RegexOptions.Multiline);
+            sections[drive + 1] = Regex.Replace(sections[drive + 1], "^" + Regex.Escape(start) + ".*$", start + value, RegexOptions.Multiline);
             File.WriteAllText(Devices, string.Concat(sections));
         }
 

@@ -77,5 +77,43 @@ namespace QuataRen.Tests
                 Assert.Contains("SATA_Rebuild_Finish", Helper.Log(Enclosure5000));
             }
         }
+    
+        [Fact]
+        public void SmartValuesOverTheHealthLimitsAreMarkedAndWarned()
+        {
+            Helper.Reset();
+            Helper.SetDevice(1, "Attribute=0xC5 ", "0x0032 200 200 150");
+            using (Form_Main form = Helper.Start())
+            {
+                ListViewItem c5 = Helper.Find<ListView>(form, "ListView_SMART").Items[7];
+                Assert.Equal("NG", c5.SubItems[5].Text);
+                Assert.Equal(150, Global.HealthSMARTlist[0].C5);
+
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Contains(" - Warring : Physical1_A35001_VALROREX Health Status 'C5' is out of setting range (100)", Helper.Find<RichTextBox>(form, "RichTextBox_Event").Text);
+                Assert.DoesNotContain("Health Status '05'", Helper.Find<RichTextBox>(form, "RichTextBox_Event").Text);
+                Assert.Contains("C5_Failed : 150", Helper.Log(Enclosure3500));
+            }
+        }
+
+        [Fact]
+        public void ScanRequestFindsANewDrive()
+        {
+            Helper.Reset();
+            using (Form_Main form = Helper.Start())
+            {
+                File.AppendAllText(Helper.Devices, "\n[drive]\nName=Physical3_Samsung SSD 860\ng_szModel=Samsung SSD 860 EVO 500GB\n" +
+                    "g_szSerailNumber=S3Z1NB0K\ng_dwTotalSectors1=976773168\nAttribute=0x05 0x0033 100 100 0\nThreshold=0x05 10\n");
+                Global.NeedToScan = true;
+                form.Timer_Monitor_Tick(null, null);
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.False(Global.NeedToScan);
+                Assert.Equal(4, Helper.Find<ComboBox>(form, "ComboBox_MainHDD").Items.Count);
+                Assert.True(Helper.Find<Label>(form, "Label_HDD04").Visible);
+                Assert.Equal("Samsung SSD 860 EVO 500GB", Helper.Menu(form, "MenuNext03").Text);
+                Assert.Equal("AS VALROREX 3500 RAID1", Helper.Text(form, "Label_Title"));
+            }
+        }
     }
 }

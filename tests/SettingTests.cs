@@ -64,5 +64,23 @@ namespace QuataRen.Tests
             Assert.Equal(new[] { "a@localhost", "b@localhost" }, Global.SMTPnotificationList);
             Assert.Equal("On", Global.AlarMailSwitch);
         }
+    
+        [Fact]
+        public void AlwaysActiveIsSavedAndCheckedAtTheNextStart()
+        {
+            Helper.Reset();
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.Menu(form, "MenuItem_AlwaysActive").PerformClick();
+                Assert.Equal("On", Global.AlwaysActive);
+            }
+            Helper.Reset(File.ReadAllText(Sub_WRconfig.INI_FILE));
+            using (Form_Main form = Helper.Start())
+            {
+                Assert.True(Helper.Menu(form, "MenuItem_AlwaysActive").Checked);
+                Helper.Menu(form, "MenuItem_AlwaysActive").PerformClick();
+                Assert.Contains("<AlwaysActive>\nOff\n", File.ReadAllText(Sub_WRconfig.INI_FILE));
+            }
+        }
     }
 }
