@@ -120,6 +120,7 @@ namespace QuataRen
             // 
             this.label1.AutoSize = true;
             this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.ForeColor = System.Drawing.Color.White;
             this.label1.Location = new System.Drawing.Point(20, 23);
             this.label1.Name = "label1";
             this.label1.Text = "SMTP Host :";
@@ -128,6 +129,7 @@ namespace QuataRen
             // 
             this.label2.AutoSize = true;
             this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.ForeColor = System.Drawing.Color.White;
             this.label2.Location = new System.Drawing.Point(20, 58);
             this.label2.Name = "label2";
             this.label2.Text = "SMTP Port :";
@@ -136,6 +138,7 @@ namespace QuataRen
             // 
             this.label3.AutoSize = true;
             this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.ForeColor = System.Drawing.Color.White;
             this.label3.Location = new System.Drawing.Point(20, 93);
             this.label3.Name = "label3";
             this.label3.Text = "Account :";
@@ -144,6 +147,7 @@ namespace QuataRen
             // 
             this.label4.AutoSize = true;
             this.label4.BackColor = System.Drawing.Color.Transparent;
+            this.label4.ForeColor = System.Drawing.Color.White;
             this.label4.Location = new System.Drawing.Point(20, 128);
             this.label4.Name = "label4";
             this.label4.Text = "Password :";
@@ -152,6 +156,7 @@ namespace QuataRen
             // 
             this.label5.AutoSize = true;
             this.label5.BackColor = System.Drawing.Color.Transparent;
+            this.label5.ForeColor = System.Drawing.Color.White;
             this.label5.Location = new System.Drawing.Point(20, 163);
             this.label5.Name = "label5";
             this.label5.Text = "Notifications ( ; ) :";
@@ -173,6 +178,7 @@ namespace QuataRen
             // 
             this.CheckBox_SSL.AutoSize = true;
             this.CheckBox_SSL.BackColor = System.Drawing.Color.Transparent;
+            this.CheckBox_SSL.ForeColor = System.Drawing.Color.White;
             this.CheckBox_SSL.Location = new System.Drawing.Point(250, 56);
             this.CheckBox_SSL.Name = "CheckBox_SSL";
             this.CheckBox_SSL.Text = "SSL";
@@ -201,6 +207,7 @@ namespace QuataRen
             // 
             this.CheckBox_AlarMail.AutoSize = true;
             this.CheckBox_AlarMail.BackColor = System.Drawing.Color.Transparent;
+            this.CheckBox_AlarMail.ForeColor = System.Drawing.Color.White;
             this.CheckBox_AlarMail.Location = new System.Drawing.Point(20, 235);
             this.CheckBox_AlarMail.Name = "CheckBox_AlarMail";
             this.CheckBox_AlarMail.Text = "Send alarm mail";
