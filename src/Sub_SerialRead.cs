@@ -501,9 +501,9 @@ namespace QuataRen
 								Debug = 15;
 
 								// In these status bytes, '%' means failed or absent. A present
-								// disk only rewrites its status if the previous status already
-								// contains "OK", so a failed state stays until something else
-								// resets it.
+								// disk only rewrites its status if the previous status is still
+								// unknown or already contains "OK", so a failed state stays until
+								// something else resets it.
 								if (!(valueThree == '%'))
 								{
 									if (valueThree == 'X')
@@ -513,8 +513,8 @@ namespace QuataRen
 										Console.WriteLine("HDD present");
 										var M_Status_HDD1 = space + "OK - HDD present";
 
-										if (Global.combine_hdd_info[targetNumber].Status_HDD1 != null
-											&& Global.combine_hdd_info[targetNumber].Status_HDD1.IndexOf("OK") >= 0
+										if ((Global.combine_hdd_info[targetNumber].Status_HDD1 == null
+											|| Global.combine_hdd_info[targetNumber].Status_HDD1.IndexOf("OK") >= 0)
 											&& M_Status_HDD1.IndexOf("OK") >= 0)
 										{
 											Global.combine_hdd_info[targetNumber].Status_HDD1 = space + "OK - HDD present";
@@ -541,8 +541,8 @@ namespace QuataRen
 										Console.WriteLine("HDD present");
 										var M_Status_HDD2 = space + "OK - HDD present";
 
-										if (Global.combine_hdd_info[targetNumber].Status_HDD2 != null &&
-											Global.combine_hdd_info[targetNumber].Status_HDD2.IndexOf("OK") >= 0
+										if ((Global.combine_hdd_info[targetNumber].Status_HDD2 == null ||
+											Global.combine_hdd_info[targetNumber].Status_HDD2.IndexOf("OK") >= 0)
 											&& M_Status_HDD2.IndexOf("OK") >= 0)
 										{
 											Global.combine_hdd_info[targetNumber].Status_HDD2 = space + "OK - HDD present";

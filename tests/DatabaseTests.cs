@@ -50,5 +50,20 @@ namespace QuataRen.Tests
             Assert.Contains("DB connect failed", Global.CatchList);
             Assert.Contains("<DBsetting>\nOn\n", File.ReadAllText(Sub_WRconfig.INI_FILE));
         }
+    
+        [Fact]
+        public void Rs232PassKeepsTheEnclosureStateInCurrentInfo()
+        {
+            Query("DROP TABLE IF EXISTS current_info");
+            Helper.Reset("<DBsetting>\nOn\nTestPC\n\n" + Server + "</DBsetting>\n<LastRS232List>\nAS VALROREX 3500 RAID1-A35F0012345678\n" + Enclosure.Port + "\n</LastRS232List>\n");
+            using (new Enclosure())
+            using (Form_Main form = Helper.Start())
+            {
+                form.Timer_Monitor_Tick(null, null);
+            }
+
+            Assert.Equal("AS VALROREX 3500 RAID1,Normal,WDC WD5000AAKX-00ERMA0,OK - HDD present,ST500DM002-1BD142,OK - HDD present",
+                Query("SELECT state FROM current_info WHERE serialnumber = @p0 AND locla_name = 'TestPC'", "AS VALROREX 3500 RAID1-A35F0012345678"));
+        }
     }
 }

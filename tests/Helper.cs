@@ -1,6 +1,7 @@
 using AJBauer;
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -90,6 +91,35 @@ namespace QuataRen.Tests
         {
             string path = Path.Combine(LogFolder, folder, DateTime.Now.ToString("yyyy-MM-dd") + ".csv");
             return File.Exists(path) ? File.ReadAllText(path) : "";
+        }
+    }
+
+    // The RS232 stand-in enclosure (stubs/enclosure.py) on a pseudo-terminal linked as Port.
+    sealed class Enclosure : IDisposable
+    {
+        public const string Port = "/dev/ttyUSB9";
+        Process process;
+
+        public Enclosure()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            process = Process.Start(new ProcessStartInfo("python3", "enclosure.py " + Port + " enclosure.ini")
+            {
+                WorkingDirectory = folder, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
+            });
+            process.StandardOutput.ReadLine();
+        }
+
+        public void Send(string line)
+        {
+            process.StandardInput.WriteLine(line);
+            System.Threading.Thread.Sleep(300);
+        }
+
+        public void Dispose()
+        {
+            process.StandardInput.Close();
+            process.WaitForExit();
         }
     }
 }

@@ -10,36 +10,8 @@ namespace QuataRen.Tests
 {
     public class SerialTests
     {
-        const string Port = "/dev/ttyUSB9";
+        const string Port = Enclosure.Port;
         const string Enclosure3500 = "AS VALROREX 3500 RAID1-A35F0012345678";
-
-        // The RS232 stand-in enclosure (stubs/enclosure.py) on a pseudo-terminal linked as Port.
-        sealed class Enclosure : IDisposable
-        {
-            Process process;
-
-            public Enclosure()
-            {
-                string folder = AppDomain.CurrentDomain.BaseDirectory;
-                process = Process.Start(new ProcessStartInfo("python3", "enclosure.py " + Port + " enclosure.ini")
-                {
-                    WorkingDirectory = folder, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
-                });
-                process.StandardOutput.ReadLine();
-            }
-
-            public void Send(string line)
-            {
-                process.StandardInput.WriteLine(line);
-                Thread.Sleep(300);
-            }
-
-            public void Dispose()
-            {
-                process.StandardInput.Close();
-                process.WaitForExit();
-            }
-        }
 
         [Fact]
         public void SerialPortDialogConnectsEnclosureAndItsEventsAreShown()
