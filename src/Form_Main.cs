@@ -27,7 +27,7 @@ namespace QuataRen
         Sub_5s_DiskStatus sub_5s_DiskStatus = new Sub_5s_DiskStatus();
 
         //監控狀態機
-        internal StateMachine State = StateMachine.Inital;
+        StateMachine State = StateMachine.Inital;
         int ReconnectCount = 0;
         DateTime LastScan = DateTime.Now;
         Dictionary<int, string[]> SATAprevious = new Dictionary<int, string[]>();
@@ -87,7 +87,7 @@ namespace QuataRen
         }
 
         //顯示第n顆硬碟
-        internal void ShowHDD(int HDDnumber)
+        void ShowHDD(int HDDnumber)
         {
             int slot = Global.AllHDD_SortList.IndexOf(Global.OriginalHDDsName[HDDnumber]);
             ComboBox_MainHDD.SelectedIndex = HDDnumber;
