@@ -536,6 +536,7 @@ namespace QuataRen
         private void ConnectProcess()
         {
             //Update to our device model list
+            Global.WannaConnectList.RemoveAll(x => x.CodeName == Global.ARAIDcodeNameList[Global.COMportSelectNumber]);
             Global.WannaConnectList.Add(new SettingPort
             {
                 DeviceModel = Global.DetectVALROREXList[Global.COMportSelectNumber],

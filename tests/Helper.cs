@@ -26,6 +26,7 @@ namespace QuataRen.Tests
             }
             Global.combine_hdd_info = new _COMBINE_HDD_INFO[4];
             Global.NeedToScan = Global.BuzzerEvent = Global.StarFail = false;
+            Global.TemperatureInfo = true;
             Directory.CreateDirectory(Folder);
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             if (Directory.Exists(LogFolder))
@@ -84,6 +85,12 @@ namespace QuataRen.Tests
                 }
             };
             timer.Start();
+        }
+
+        // Whether a message box (under Mono a form holding its text in a field) shows the text.
+        public static bool Says(Form message, string text)
+        {
+            return message.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Any(x => text.Equals(x.GetValue(message)));
         }
 
         // Everything logged today under one log folder (a device code name or "System").

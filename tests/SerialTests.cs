@@ -60,6 +60,56 @@ namespace QuataRen.Tests
         }
 
         [Fact]
+        public void ConnectComPortPutsTheShownSataEnclosureOnThatPort()
+        {
+            Helper.Reset();
+            Helper.SetDevice(1, "CurrentTemp", "30");
+            using (new Enclosure())
+            using (Form_Main form = Helper.Start())
+            {
+                form.Timer_Monitor_Tick(null, null);
+                bool refused = false;
+                Helper.WhenShown<Form_ConnectComPort>(dialog =>
+                {
+                    Helper.WhenShown<Form>(message =>
+                    {
+                        refused = Helper.Says(message, "Select a COM Port Please") && Global.WannaConnectList.TrueForAll(x => x.TransferMode == "SATA");
+                        message.Close();
+                        Helper.Find<ListView>(dialog, "ListView_ComPort").Items.Cast<ListViewItem>().First(x => x.Text == Port).Selected = true;
+                        Helper.Find<Button>(dialog, "Button_Connect").PerformClick();
+                    });
+                    Helper.Find<Button>(dialog, "Button_Connect").PerformClick();
+                });
+                Helper.Menu(form, "MenuItem_ConnectComPort").PerformClick();
+
+                Assert.True(refused);
+                for (int pass = 0; pass < 3; pass++)
+                {
+                    form.Timer_Monitor_Tick(null, null);
+                    Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
+                    Assert.Equal(Port, Helper.Text(form, "Label_SerialPortStatus"));
+                    Assert.Equal("38℃", Helper.Text(form, "Label_Temperature"));
+                }
+                Assert.Single(Global.WannaConnectList, x => x.CodeName == Enclosure3500);
+
+                bool duplicated = false;
+                Helper.WhenShown<Form_ConnectComPort>(dialog =>
+                {
+                    Helper.WhenShown<Form>(message =>
+                    {
+                        duplicated = Helper.Says(message, "The COM Port already connected");
+                        message.Close();
+                        dialog.Close();
+                    });
+                    Helper.Find<ListView>(dialog, "ListView_ComPort").Items.Cast<ListViewItem>().First(x => x.Text == Port).Selected = true;
+                    Helper.Find<Button>(dialog, "Button_Connect").PerformClick();
+                });
+                Helper.Menu(form, "MenuItem_ConnectComPort").PerformClick();
+                Assert.True(duplicated);
+            }
+        }
+
+        [Fact]
         public void RememberedPortConnectsAtStartFallsBackToSataAndReconnects()
         {
             Helper.Reset("<LastRS232List>\n" + Enclosure3500 + "\n" + Port + "\n</LastRS232List>\n");
