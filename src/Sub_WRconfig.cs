@@ -305,7 +305,7 @@ namespace QuataRen
                                     // off. The file keeps "On" until WriteInI runs again, so the
                                     // next start tries to connect again.
                                     Global.list_DBsetting[0].Switch = "Off";
-                                    Global.CatchList.Add("DB connect failed");
+                                    Global.CatchList.Add("DB connect failed\r\n");
                                 }
                             }
                         }

@@ -47,7 +47,7 @@ namespace QuataRen.Tests
             new Sub_WRconfig().ReadInI();
 
             Assert.Equal("Off", Global.list_DBsetting[0].Switch);
-            Assert.Contains("DB connect failed", Global.CatchList);
+            Assert.Contains("DB connect failed\r\n", Global.CatchList);
             Assert.Contains("<DBsetting>\nOn\n", File.ReadAllText(Sub_WRconfig.INI_FILE));
         }
     
