@@ -66,6 +66,46 @@ namespace QuataRen.Tests
         }
     
         [Fact]
+        public void HealthSettingDialogSavesALimitThatIsReadBack()
+        {
+            Helper.Reset();
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.WhenShown<Form_HealthSetting>(dialog =>
+                {
+                    Helper.Find<NumericUpDown>(dialog, "NumericUpDown_HealthC5_01").Value = 200;
+                    Helper.Find<Button>(dialog, "Button_Set").PerformClick();
+                });
+                Helper.Menu(form, "MenuItem_HealthSetting").PerformClick();
+            }
+
+            Global.HealthSettingList.Clear();
+            new Sub_WRconfig().ReadInI();
+            Assert.Equal(200, Global.HealthSettingList[0].C5);
+        }
+
+        [Fact]
+        public void LogInformationDialogKeepsAClearedAlarmOutOfTheEventBox()
+        {
+            Helper.Reset("<AlarmSettingList>\n10\n50\n1000\n10\n50\n1000\n</AlarmSettingList>\n");
+            Helper.SetDevice(1, "CurrentTemp", "61");
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.WhenShown<Form_Loginfchoose>(dialog =>
+                {
+                    Helper.Find<CheckBox>(dialog, "checkBox_Temperature").Checked = false;
+                    Helper.Find<Button>(dialog, "button1").PerformClick();
+                });
+                Helper.Menu(form, "MenuItem_LogInfo").PerformClick();
+                form.Timer_Monitor_Tick(null, null);
+
+                Assert.Contains("<Loginfo>\non\non\non\noff\non\n", File.ReadAllText(Sub_WRconfig.INI_FILE));
+                Assert.DoesNotContain("current temperature is out of range", Helper.Find<RichTextBox>(form, "RichTextBox_Event").Text);
+                Assert.Contains("Temp_Failed : 61", Helper.Log("AS VALROREX 3500 RAID1-A35F0012345678"));
+            }
+        }
+
+        [Fact]
         public void AlwaysActiveIsSavedAndCheckedAtTheNextStart()
         {
             Helper.Reset();
