@@ -12,7 +12,7 @@ namespace QuataRen
         public string Switch, LocalName, DNS, IP, Port, Username, Password, DBfolder;
     }
 
-    //上一次以RS232連線的ARAID
+    //上一次以RS232連線的VALROREX
     public class ActiveRS232
     {
         public string CodeName, COMPort;
@@ -69,7 +69,7 @@ namespace QuataRen
         public int MinTemp, MaxTemp, Fan;
     }
 
-    //準備連結的ARAID
+    //準備連結的VALROREX
     public class SettingPort
     {
         public string DeviceModel, TransferMode, COMPort, CodeName;

@@ -40,7 +40,7 @@ namespace QuataRen
         private void Form_Main_Load(object sender, EventArgs e)
         {
             sub_WRconfig.ReadInI();
-            //每一台ARAID一個SerialPort物件
+            //每一台VALROREX一個SerialPort物件
             for (int i = 0; i < 4; i++)
             {
                 Global.SerialPortReferenceList.Add(new SerialPort());
@@ -128,7 +128,7 @@ namespace QuataRen
             }
         }
 
-        //送出命令給RS232連線的ARAID
+        //送出命令給RS232連線的VALROREX
         void SendOrder(List<string> OrderList)
         {
             for (int i = 0; i < Global.WannaConnectList.Count; i++)
@@ -176,7 +176,7 @@ namespace QuataRen
                     case StateMachine.SATAmode:
                         if (sub_CheckSATA.CheckAllSATA())
                         {
-                            //顯示中的ARAID最後讀, Pri/Sec狀態框留在它的狀態
+                            //顯示中的VALROREX最後讀, Pri/Sec狀態框留在它的狀態
                             foreach (SettingPort item in Global.WannaConnectList.FindAll(x => x.TransferMode == "SATA").OrderBy(x => x.ReadSequence == Global.OriginalSelectNumber))
                             {
                                 int n = item.ReadSequence;
@@ -184,7 +184,7 @@ namespace QuataRen
                                 sub_5s_Capabilities.Valrorex_5S_GET_CAPABILITIES(n);
                                 sub_5s_RAIDstatus.Valrorex_5S_GET_RAID_STATUS(n);
                                 sub_5s_DiskStatus.Valrorex_5S_GET_DISK_STATUS(n);
-                                //上一輪這台ARAID的Rebuild及狀態
+                                //上一輪這台VALROREX的Rebuild及狀態
                                 string[] previous;
                                 if (SATAprevious.TryGetValue(n, out previous))
                                 {
