@@ -5,6 +5,8 @@
  * - A serial line never hangs up: once the other end of a pty (stubs/enclosure.py) has stopped,
  *   the pty is still writable and can still be set up, what is written is lost and nothing is
  *   waiting to be read, as on a line whose device is switched off.
+ * - A pty cannot hold the parity bit (PARENB), so tcsetattr reports EINVAL for odd or even parity
+ *   once the pty already has the other settings; here it succeeds, as on a serial line.
  * Build: gcc -shared -fPIC -o stubs/ptyserial.so stubs/ptyserial.c -ldl */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -118,7 +120,8 @@ int tcsetattr(int fd, int when, const struct termios *settings)
 
     if (!real_tcsetattr)
         real_tcsetattr = (int (*)(int, int, const struct termios *))dlsym(RTLD_NEXT, "tcsetattr");
-    if (real_tcsetattr(fd, when, settings) == -1 && !(errno == EIO && is_pty(fd)))
+    if (real_tcsetattr(fd, when, settings) == -1 &&
+        !((errno == EIO || (errno == EINVAL && (settings->c_cflag & PARENB))) && is_pty(fd)))
         return -1;
     return 0;
 }
