@@ -12,6 +12,7 @@ namespace QuataRen.Tests
     {
         const string Port = Enclosure.Port;
         const string Enclosure3500 = "AS VALROREX 3500 RAID1-A35F0012345678";
+        const string Enclosure5000 = "AS VALROREX 5000 RAID1-A50F0087654321";
 
         [Fact]
         public void SerialPortDialogConnectsEnclosureAndItsEventsAreShown()
@@ -112,23 +113,35 @@ namespace QuataRen.Tests
         [Fact]
         public void RememberedPortConnectsAtStartFallsBackToSataAndReconnects()
         {
-            Helper.Reset("<LastRS232List>\n" + Enclosure3500 + "\n" + Port + "\n</LastRS232List>\n");
+            string settings = "<LastRS232List>\n" + Enclosure5000 + "\n" + Port + "\n</LastRS232List>\n";
+            Helper.Reset(settings);
             Enclosure enclosure = new Enclosure();
             using (Form_Main form = Helper.Start())
             {
+                Helper.Menu(form, "MenuNext02").PerformClick();
                 form.Timer_Monitor_Tick(null, null);
                 Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
-                Assert.Contains("AutoActiveRS232 : AS VALROREX 3500 RAID1 , " + Port, Helper.Log(Enclosure3500));
+                Assert.Contains("AutoActiveRS232 : AS VALROREX 5000 RAID1 , " + Port, Helper.Log(Enclosure5000));
 
                 enclosure.Dispose();
                 form.Timer_Monitor_Tick(null, null);
                 Assert.Equal("SATA", Helper.Text(form, "Label_TransferMode"));
-                Assert.Contains("RS232_NoRespond", Helper.Log(Enclosure3500));
+                Assert.Contains("RS232_NoRespond", Helper.Log(Enclosure5000));
 
                 enclosure = new Enclosure();
                 form.Timer_Monitor_Tick(null, null);
                 Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
-                Assert.Contains("ReconnectOK", Helper.Log(Enclosure3500));
+                Assert.Contains("ReconnectOK", Helper.Log(Enclosure5000));
+            }
+
+            // A restart beside the same enclosure: the program's ports close with it.
+            Global.SerialPortReferenceList.ForEach(x => x.Close());
+            Helper.Reset(settings);
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.Menu(form, "MenuNext02").PerformClick();
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Equal("RS232", Helper.Text(form, "Label_TransferMode"));
             }
             enclosure.Dispose();
         }
