@@ -284,22 +284,33 @@ namespace QuataRen
                             Global.WannaConnectList[seeSeriport].ObjectPort.PortName = Global.WannaConnectList[seeSeriport].COMPort;
                             // A model matching none of these codes keeps whatever Parity its port
                             // object already has.
-                            if (Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("M300") > 0 ||
-                                Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("3500") > 0)
+                            if (Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("M300") >= 0 ||
+                                Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("3500") >= 0)
                             {
                                 Global.WannaConnectList[seeSeriport].ObjectPort.Parity = System.IO.Ports.Parity.None;
                             }
                             else
-                            if (Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("5000") > 0 ||
-                                Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("5200") > 0 ||
-                                Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("M500") > 0)
+                            if (Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("5000") >= 0 ||
+                                Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("5200") >= 0 ||
+                                Global.WannaConnectList[seeSeriport].DeviceModel.IndexOf("M500") >= 0)
                             {
                                 Global.WannaConnectList[seeSeriport].ObjectPort.Parity = System.IO.Ports.Parity.Odd;
                             }
-                            // Open throws if the port is missing or held by another program.
-                            // Nothing here catches it, so ConnectCOMportList and the config are
-                            // left as they were.
-                            Global.WannaConnectList[seeSeriport].ObjectPort.Open();
+                            // Open throws if the port is missing or held by another program:
+                            // the ports opened before it are closed again, every enclosure goes
+                            // back to SATA, nothing is saved and the dialog stays open.
+                            try
+                            {
+                                Global.WannaConnectList[seeSeriport].ObjectPort.Open();
+                            }
+                            catch (Exception ex)
+                            {
+                                Global.SerialPortReferenceList.ForEach(x => x.Close());
+                                Global.WannaConnectList.Clear();
+                                new Sub_CheckSATA().WaySATA();
+                                MessageBox.Show(ex.Message);
+                                return;
+                            }
                         }
                     }
 
@@ -320,7 +331,9 @@ namespace QuataRen
                 else//選擇的COM埠有重複
                 {
                     // Nothing is opened or saved and the dialog stays open, and the ports closed
-                    // above stay closed.
+                    // above stay closed, so every enclosure goes back to SATA.
+                    Global.WannaConnectList.Clear();
+                    new Sub_CheckSATA().WaySATA();
                     MessageBox.Show("VALROREX COM Port can't be same");
                 }
             }

@@ -39,14 +39,14 @@ namespace QuataRen
         /// </summary>
         private bool IsGhostComport()
         {
-            bool ActiveFlag = false;
+            bool ActiveFlag = true;
 
             List<string> MyComportName = new List<string>(SerialPort.GetPortNames());
             // The loop iterates over a copy because entries are removed from Global.LastRS232List
             // inside it.
             List<ActiveRS232> MywannaList = new List<ActiveRS232>(Global.LastRS232List);
 
-            // If there are no COM ports at all, the flag stays false and nothing is removed.
+            // If there are no COM ports at all, the flag stays true and every entry is removed.
             for (int j = 0; j < MywannaList.Count; j++)
             {
                 for (int i = 0; i < MyComportName.Count; i++)

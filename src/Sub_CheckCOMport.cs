@@ -48,8 +48,8 @@ namespace QuataRen
             }
             for (int i = 0; i < Global.WannaConnectList.Count; i++)
             {
-                // 666 is a placeholder meaning no match. If no HDD matches the read sequence, the
-                // index into SerialPortReferenceList below is out of range.
+                // 666 is a placeholder meaning no match. An entry whose read sequence matches no
+                // HDD is skipped.
                 int indexOfSerialPort = 666;
                 //利用SETTING的UART順序，抓其中的一顆serialport準備去嘗試連線
                 for (int j = 0; j < Global.AllHDD_SortList.Count; j++)
@@ -60,18 +60,18 @@ namespace QuataRen
                     }
                 }
 
-                if (Global.WannaConnectList[i].TransferMode == "SATA")
+                if (Global.WannaConnectList[i].TransferMode == "SATA" && indexOfSerialPort != 666)
                 {
                     lineCoding = false;
 
                     //鎖定M300或35設定
-                    if (Global.WannaConnectList[i].CodeName.IndexOf("M300") > 0 || Global.WannaConnectList[i].CodeName.IndexOf("3500") > 0)
+                    if (Global.WannaConnectList[i].CodeName.IndexOf("M300") >= 0 || Global.WannaConnectList[i].CodeName.IndexOf("3500") >= 0)
                     {
                         Global.SerialPortReferenceList[indexOfSerialPort].Parity = Parity.None;
                         lineCoding = true;
                     }
                     //鎖定5K或M500設定
-                    else if (Global.WannaConnectList[i].CodeName.IndexOf("5000") > 0 || Global.WannaConnectList[i].CodeName.IndexOf("5200") > 0 || Global.WannaConnectList[i].CodeName.IndexOf("M500") > 0)
+                    else if (Global.WannaConnectList[i].CodeName.IndexOf("5000") >= 0 || Global.WannaConnectList[i].CodeName.IndexOf("5200") >= 0 || Global.WannaConnectList[i].CodeName.IndexOf("M500") >= 0)
                     {
                         Global.SerialPortReferenceList[indexOfSerialPort].Parity = Parity.Odd;
                         lineCoding = true;
@@ -127,13 +127,13 @@ namespace QuataRen
                         catch (Exception ex)
                         {
                             Global.StarFail = true;
-                            if (!Global.CatchList.Contains(ex.Message) && richTextBox.Text.IndexOf(ex.Message) < 0)
+                            if (!Global.CatchList.Contains(" - " + ex.Message + "\r\n") && richTextBox.Text.IndexOf(ex.Message) < 0)
                             {
                                 Global.CatchList.Add(" - " + ex.Message + "\r\n");
                             }
-                            // One exception stops the attempts for all remaining devices, not only
-                            // this one.
-                            break;
+                            // One exception stops the attempts for this device only; the remaining
+                            // devices are still tried.
+                            continue;
                         }
                     }
                 }
@@ -200,11 +200,11 @@ namespace QuataRen
                 {
                     Global.WannaConnectList[i].ObjectPort.PortName = Global.WannaConnectList[i].COMPort;
 
-                    if (Global.WannaConnectList[i].DeviceModel.IndexOf("M300") > 0 || Global.WannaConnectList[i].DeviceModel.IndexOf("3500") > 0)
+                    if (Global.WannaConnectList[i].DeviceModel.IndexOf("M300") >= 0 || Global.WannaConnectList[i].DeviceModel.IndexOf("3500") >= 0)
                     {
                         Global.WannaConnectList[i].ObjectPort.Parity = Parity.None;
                     }
-                    else if (Global.WannaConnectList[i].DeviceModel.IndexOf("5000") > 0 || Global.WannaConnectList[i].DeviceModel.IndexOf("5200") > 0 || Global.WannaConnectList[i].DeviceModel.IndexOf("M500") > 0)
+                    else if (Global.WannaConnectList[i].DeviceModel.IndexOf("5000") >= 0 || Global.WannaConnectList[i].DeviceModel.IndexOf("5200") >= 0 || Global.WannaConnectList[i].DeviceModel.IndexOf("M500") >= 0)
                     {
                         Global.WannaConnectList[i].ObjectPort.Parity = Parity.Odd;
                     }

@@ -19,9 +19,9 @@ namespace QuataRen
 		/// </summary>
 		private void ShowMessage(string Message, int Sequence)
 		{
-			// Branch order matters, because one reply can contain more than one marker. Removal
-			// and insertion are reported only when HDDIRInfo is on, and rebuild progress only when
-			// rebuildInfo is on.
+			// Branch order matters, because one reply can contain more than one marker. Removal,
+			// insertion and rebuild completion are reported only when HDDIRInfo is on, and rebuild
+			// progress only when rebuildInfo is on.
 			if (Message.IndexOf("RebuildIsComplete") >= 0 && Global.HDDIRInfo)
 			{
 				dev = "";
@@ -35,14 +35,14 @@ namespace QuataRen
 					dev += Global.SATAllinfoList[Sequence].CodeName[i];
 				}
 				dev += ") ";
-				Global.CatchList.Add(dev + "Detect one disk has been removed" + Environment.NewLine);
+				Global.CatchList.Add(dev + "Rebuild is complete" + Environment.NewLine);
 
 				if (Global.AlarMailSwitch == "On")
 				{
-					form_Email.SMTPmail("Alarm : Detect disk has been removed", "Device : "
+					form_Email.SMTPmail("Notify : VALROREX rebuild is complete", "Device : "
 						+ Global.SATAllinfoList[Sequence].CodeName
 						+ Environment.NewLine
-						+ "Situation : Detect one disk has been removed");
+						+ "Situation : Rebuild is complete");
 				}
 			}
 			else if (Message.IndexOf("DX") >= 0 && Global.HDDIRInfo)

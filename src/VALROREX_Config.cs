@@ -536,6 +536,7 @@ namespace QuataRen
         private void ConnectProcess()
         {
             //Update to our device model list
+            List<SettingPort> previous = Global.WannaConnectList.FindAll(x => x.CodeName == Global.ARAIDcodeNameList[Global.COMportSelectNumber]);
             Global.WannaConnectList.RemoveAll(x => x.CodeName == Global.ARAIDcodeNameList[Global.COMportSelectNumber]);
             Global.WannaConnectList.Add(new SettingPort
             {
@@ -549,29 +550,38 @@ namespace QuataRen
             // The entry just added is the last one.
             int connectIndex = Global.WannaConnectList.Count - 1;
 
-            Global.WannaConnectList[connectIndex].ObjectPort.PortName = Global.ComPortSelected;//Connect先搜尋那個PORT要查詢的話，先輸入Com Port
-
-            // Parity is only set while the port is closed, before Open.
-            if (!Global.WannaConnectList[connectIndex].ObjectPort.IsOpen)
+            try
             {
+                Global.WannaConnectList[connectIndex].ObjectPort.PortName = Global.ComPortSelected;//Connect先搜尋那個PORT要查詢的話，先輸入Com Port
 
-                // Models matching neither group keep whatever parity the port already had. The
-                // M300/3500 test runs first, so a model name containing both groups gets
-                // Parity.None.
-                if ((Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("M300") > 0 || Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("3500") > 0))
+                // Parity is only set while the port is closed, before Open.
+                if (!Global.WannaConnectList[connectIndex].ObjectPort.IsOpen)
                 {
-                    Global.WannaConnectList[connectIndex].ObjectPort.Parity = Parity.None;//M300的Port才能開,判斷M300
-                }
-                else if ((Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("5000") > 0 || Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("5200") > 0 || Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("M500") > 0))
-                {
-                    Global.WannaConnectList[connectIndex].ObjectPort.Parity = Parity.Odd;//M500的Port才能開
-                }
 
-                // The entry is already in WannaConnectList at this point, and Button_Connect_Click
-                // treats any listed COMPort as connected.
-                Global.WannaConnectList[connectIndex].ObjectPort.Open();//連線
+                    // Models matching neither group keep whatever parity the port already had. The
+                    // M300/3500 test runs first, so a model name containing both groups gets
+                    // Parity.None.
+                    if ((Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("M300") >= 0 || Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("3500") >= 0))
+                    {
+                        Global.WannaConnectList[connectIndex].ObjectPort.Parity = Parity.None;//M300的Port才能開,判斷M300
+                    }
+                    else if ((Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("5000") >= 0 || Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("5200") >= 0 || Global.WannaConnectList[connectIndex].DeviceModel.IndexOf("M500") >= 0))
+                    {
+                        Global.WannaConnectList[connectIndex].ObjectPort.Parity = Parity.Odd;//M500的Port才能開
+                    }
 
-            }            
+                    // A port that cannot be opened (missing, or held by another program) takes the
+                    // entry out again and gives the enclosure back its earlier entry.
+                    Global.WannaConnectList[connectIndex].ObjectPort.Open();//連線
+
+                }
+            }
+            catch (Exception ex)
+            {
+                Global.WannaConnectList.RemoveAt(connectIndex);
+                Global.WannaConnectList.AddRange(previous);
+                MessageBox.Show(ex.Message);
+            }
         }
         #endregion
 

@@ -101,16 +101,16 @@ namespace QuataRen.Tests
         }
     }
 
-    // The RS232 stand-in enclosure (stubs/enclosure.py) on a pseudo-terminal linked as Port.
+    // The RS232 stand-in enclosure (stubs/enclosure.py) on a pseudo-terminal linked as Port (or another port).
     sealed class Enclosure : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
         Process process;
 
-        public Enclosure()
+        public Enclosure(string port = Port)
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;
-            process = Process.Start(new ProcessStartInfo("python3", "enclosure.py " + Port + " enclosure.ini")
+            process = Process.Start(new ProcessStartInfo("python3", "enclosure.py " + port + " enclosure.ini")
             {
                 WorkingDirectory = folder, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
             });
