@@ -29,7 +29,7 @@ namespace QuataRen
                 ProgressBarRenderer.DrawHorizontalChunks(g, clip);
             }
 
-            string percentText = this.Value.ToString() + "%";
+            string percentText = ((int)((float)this.Value / this.Maximum * 100)).ToString() + "%";
             using (var myfont = new Font(FontFamily.GenericSerif, 13))
             {
                 SizeF fontSize = g.MeasureString(percentText, myfont);

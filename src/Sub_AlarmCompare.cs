@@ -42,12 +42,12 @@ namespace QuataRen
                         {
                             SelectAlarm("Temp_Alarm", true, true);
 
-                            if (!Global.CatchList.Contains(msg))
+                            if (!Global.CatchList.Contains(msg + "\r\n"))
                             {
                                 if (richTextBox.Text.IndexOf(msg) < 0)
                                 {
-                                    // The "\r\n" is appended after the Contains check, so the
-                                    // check tests msg without the line break.
+                                    // Queued with the same "\r\n" that the Contains check
+                                    // looks for.
                                     Global.CatchList.Add(msg + "\r\n");
                                 }
                             }
@@ -66,7 +66,7 @@ namespace QuataRen
                             string msg = " ! Alarm :  Detect " + Global.SATValrorexInfoList[i].CodeName + " Fan speed is out of range ! ";
                             SelectAlarm("Fan_Alarm", true, true);
 
-                            if (!Global.CatchList.Contains(msg))
+                            if (!Global.CatchList.Contains(msg + "\r\n"))
                             {
                                 if (richTextBox.Text.IndexOf(msg) < 0)
                                 {
@@ -99,7 +99,7 @@ namespace QuataRen
 
                         SelectAlarm("SMART_Zero5_Alarm", true);
 
-                        if (!Global.CatchList.Contains(msg))
+                        if (!Global.CatchList.Contains(msg + "\r\n"))
                         {
                             if (richTextBox.Text.IndexOf(msg) < 0)
                             {
@@ -119,7 +119,7 @@ namespace QuataRen
 
                         SelectAlarm("SMART_C5_Alarm", true);
 
-                        if (!Global.CatchList.Contains(msg))
+                        if (!Global.CatchList.Contains(msg + "\r\n"))
                         {
                             if (richTextBox.Text.IndexOf(msg) < 0)
                             {
@@ -139,7 +139,7 @@ namespace QuataRen
 
                         SelectAlarm("SMART_C6_Alarm", true);
 
-                        if (!Global.CatchList.Contains(msg))
+                        if (!Global.CatchList.Contains(msg + "\r\n"))
                         {
                             if (richTextBox.Text.IndexOf(msg) < 0)
                             {
@@ -155,7 +155,7 @@ namespace QuataRen
                 // first time it is queued.
                 string msg = " - Warring : Did not get SMART target item information";
 
-                if (!Global.CatchList.Contains(msg) && richTextBox.Text.IndexOf(msg) < 0 && Global.SMARTInfo)
+                if (!Global.CatchList.Contains(msg + "\r\n") && richTextBox.Text.IndexOf(msg) < 0 && Global.SMARTInfo)
                 {
                     Global.CatchList.Add(msg + "\r\n");
                     Sub_Log.WriteLog(Global.LogSystemFolder, 999, "65", "05_C5_C6 Disappear");

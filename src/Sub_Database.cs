@@ -145,16 +145,18 @@ namespace QuataRen
         public static void DB_CurrentInfo(int WhicHDD) 
         {
             // When the row count differs from the device count, the table is dropped and rebuilt
-            // with a single "Initial" row for this device only. Another device's row is then
-            // missing, so its UPDATE below matches nothing until the count check rebuilds again.
+            // with an "Initial" row for each device.
             if (Convert.ToInt32(npgsqlCommand_Build(DB_Execute.Scalar, string.Format("SELECT COUNT(*) FROM {0}", Table_Current))) != Global.SATValrorexInfoList.Count)
             {
                 npgsqlCommand_Build(DB_Execute.NonQuery, string.Format("DROP TABLE {0}", Table_Current));
                 npgsqlCommand_Build(DB_Execute.NonQuery, "CREATE TABLE IF NOT EXISTS " + Table_Current + " (date TEXT, time TEXT, locla_name TEXT, serialnumber TEXT, state TEXT)");
                 string headString = "date, time, locla_name, serialnumber, state";
                 string Content = "@p0, @p1, @p2, @p3, @p4";
-                npgsqlCommand_Build(DB_Execute.NonQuery, string.Format("INSERT INTO {0}({1}) VALUES({2})", Table_Current, headString, Content),
-                    DateNow(), TimeNow(), Global.list_DBsetting[0].LocalName, Global.SATAllinfoList[WhicHDD].CodeName, "Initial");
+                foreach (SATAcompare item in Global.SATValrorexInfoList)
+                {
+                    npgsqlCommand_Build(DB_Execute.NonQuery, string.Format("INSERT INTO {0}({1}) VALUES({2})", Table_Current, headString, Content),
+                        DateNow(), TimeNow(), Global.list_DBsetting[0].LocalName, item.CodeName, "Initial");
+                }
             }
             string SerialNumber = Global.SATAllinfoList[WhicHDD].CodeName;
             // Device strings can carry NUL padding; it is stripped before trimming so stored text
@@ -248,7 +250,7 @@ namespace QuataRen
                 ListX.Add("Sec_HDD Type : ");
                 ListX.Add("Sec_State : ");
                 TestString = "";
-                using (StreamWriter sw = new StreamWriter(@"D:\Testt.txt"))
+                using (StreamWriter sw = new StreamWriter(Path.Combine(Path.GetTempPath(), "Testt.txt")))
                 {
                     // ListX has six labels; a state string with more than six comma fields throws
                     // here, and the exception message is returned in place of the text.

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.Linq;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Windows.Forms;
@@ -106,7 +107,8 @@ namespace QuataRen
 
                 }
             }
-            foreach (Control control in Where.Controls)
+            // A copy is walked, since each panel moved onto another parent leaves Where.Controls.
+            foreach (Control control in Where.Controls.Cast<Control>().ToList())
             {
                 if (control is Panel)
                 {

@@ -31,6 +31,11 @@ namespace QuataRen
         {
             // Alarm 數值
             Global.AlarMailCycle = 0;
+            // Cleared first so a second call does not add every entry again.
+            Global.AllAlarmList.Clear();
+            Global.AllAlarmDeviceList.Clear();
+            Global.FirstOrderList.Clear();
+            Global.NormalOrderList.Clear();
             // Each alarm starts inactive, not yet mailed, with a zero mail count, so the first
             // real alarm is the first one reported.
             Global.AllAlarmList.Add(new AlarmSwitch() { AlarmName = "Temp_Alarm", Active = false, Mailed = false, MailCount = 0 });
@@ -225,9 +230,10 @@ namespace QuataRen
             // 宣告前 先把TextBox裡面的東西清掉
             foreach (ToolStripMenuItem MenuItemTmp in ToolStripItemList)
             {
-                // Old texts are cleared first so a drive that has gone away does not keep its
-                // label.
+                // Old texts are cleared and every item shown again first, so a drive that has gone
+                // away does not keep its label and an item hidden earlier can take a new drive.
                 MenuItemTmp.Text = "";
+                MenuItemTmp.Visible = true;
             }
 
             // Only counts 1 to 5 are handled. With 0 or more than five names no branch runs, and

@@ -92,7 +92,10 @@ namespace QuataRen
                                         Console.WriteLine("#6b-2");
                                         aGauge.RangesStartValue = new float[5] { 0, 0, 0, 0, 0 };
                                         Console.WriteLine("#6b-3");
-                                        aGauge.Value = Convert.ToInt32(TmpStr);
+                                        // A temperature text that is not a plain integer puts the
+                                        // needle at 0.
+                                        int temperature;
+                                        aGauge.Value = int.TryParse(TmpStr, out temperature) ? temperature : 0;
                                     }
                                 }
                             }

@@ -374,7 +374,8 @@ namespace QuataRen
                                     {
                                         Global.HealthSettingList[d].C6 = Convert.ToInt32(tempHealthSetting);
                                         d++;
-                                        c = 0;
+                                        // The c++ below makes it 0 for the next entry's first line.
+                                        c = -1;
                                     }
                                 }
                                 c++;
@@ -449,7 +450,7 @@ namespace QuataRen
                             // line read is then the closing tag. An empty path falls back too.
                             if (Global.SMARTPATH == "</Loginfo>" || Global.SMARTPATH == "") //若為空 或直接到停止符號
                             {
-                                Global.SMARTPATH = @"C:\Users\user\Documents\";
+                                Global.SMARTPATH = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\";
                             }
 
 

@@ -55,8 +55,10 @@ namespace QuataRen.Tests
         public void Rs232PassKeepsTheEnclosureStateInCurrentInfo()
         {
             Query("DROP TABLE IF EXISTS current_info");
-            Helper.Reset("<DBsetting>\nOn\nTestPC\n\n" + Server + "</DBsetting>\n<LastRS232List>\nAS VALROREX 3500 RAID1-A35F0012345678\n" + Enclosure.Port + "\n</LastRS232List>\n");
+            Helper.Reset("<DBsetting>\nOn\nTestPC\n\n" + Server + "</DBsetting>\n<LastRS232List>\nAS VALROREX 3500 RAID1-A35F0012345678\n" + Enclosure.Port +
+                "\nAS VALROREX 5000 RAID1-A50F0087654321\n/dev/ttyUSB8\n</LastRS232List>\n");
             using (new Enclosure())
+            using (new Enclosure("/dev/ttyUSB8"))
             using (Form_Main form = Helper.Start())
             {
                 form.Timer_Monitor_Tick(null, null);
@@ -64,6 +66,9 @@ namespace QuataRen.Tests
 
             Assert.Equal("AS VALROREX 3500 RAID1,Normal,WDC WD5000AAKX-00ERMA0,OK - HDD present,ST500DM002-1BD142,OK - HDD present",
                 Query("SELECT state FROM current_info WHERE serialnumber = @p0 AND locla_name = 'TestPC'", "AS VALROREX 3500 RAID1-A35F0012345678"));
+            Assert.Equal(1L, Query("SELECT COUNT(*) FROM current_info WHERE serialnumber = @p0 AND state <> 'Initial'", "AS VALROREX 5000 RAID1-A50F0087654321"));
+            // The debug panel's state text: one value a line.
+            Assert.StartsWith("AS VALROREX 3500 RAID1\r\nNormal\r\nWDC WD5000AAKX-00ERMA0\r\n", Sub_Database.GetCurrenTest());
         }
     }
 }

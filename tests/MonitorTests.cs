@@ -112,6 +112,7 @@ namespace QuataRen.Tests
                 Assert.Equal(4, Helper.Find<ComboBox>(form, "ComboBox_MainHDD").Items.Count);
                 Assert.True(Helper.Find<Label>(form, "Label_HDD04").Visible);
                 Assert.Equal("Samsung SSD 860 EVO 500GB", Helper.Menu(form, "MenuNext03").Text);
+                Assert.True(Helper.Menu(form, "MenuNext04").Available);
                 Assert.Equal("AS VALROREX 3500 RAID1", Helper.Text(form, "Label_Title"));
             }
         }

@@ -68,15 +68,19 @@ namespace QuataRen.Tests
         [Fact]
         public void HealthSettingDialogSavesALimitThatIsReadBack()
         {
-            Helper.Reset();
+            // Two entries of Zero5, C5, C6; the first is the one in use.
+            Helper.Reset("<HealthSettingList>\n50\n60\n70\n1\n2\n3\n</HealthSettingList>\n");
             using (Form_Main form = Helper.Start())
             {
+                decimal shown = 0;
                 Helper.WhenShown<Form_HealthSetting>(dialog =>
                 {
+                    shown = Helper.Find<NumericUpDown>(dialog, "NumericUpDown_HealthC5_01").Value;
                     Helper.Find<NumericUpDown>(dialog, "NumericUpDown_HealthC5_01").Value = 200;
                     Helper.Find<Button>(dialog, "Button_Set").PerformClick();
                 });
                 Helper.Menu(form, "MenuItem_HealthSetting").PerformClick();
+                Assert.Equal(60, shown);
             }
 
             Global.HealthSettingList.Clear();

@@ -36,6 +36,16 @@ namespace QuataRen.Tests
                 Assert.Equal(100, Helper.Find<AGauge>(form, "aGauge_Health").Value);
                 Assert.Contains("Scan_Disk : Physical0_WDC WD10EZEX-08W , Physical1_A35001_VALROREX , Physical2_A50001_VALROREX", Helper.Log("System"));
             }
+
+            // The panels are moved onto the background whatever their order on the window.
+            using (Form host = new Form())
+            {
+                PictureBox background = new PictureBox() { Name = "PictureBox_Background" };
+                Panel tmp = new Panel() { Name = "Panel_Tmp02" }, device = new Panel() { Name = "Panel_ShowDevice" }, data = new Panel() { Name = "Panel_ShowData" };
+                host.Controls.AddRange(new Control[] { tmp, device, data, background });
+                new Sub_DefaultUI().SetUI(new TabPage(), host, background, device, tmp, data);
+                Assert.Equal(new Control[] { background, tmp, tmp }, new[] { tmp.Parent, device.Parent, data.Parent });
+            }
         }
 
         [Fact]
