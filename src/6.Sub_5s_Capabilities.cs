@@ -215,8 +215,7 @@ namespace QuataRen
                     }
 
                     // Assumes 512-byte sectors. For example, 7814037168 sectors gives 3726 GB and
-                    // 3 TB, and 3726 % 1024 = 654, so the text reads "3.654 TB". The part after
-                    // the dot is the leftover GB, not a decimal fraction.
+                    // 3 TB, and 3726 % 1024 = 654 GB is 0.638 TB, so the text reads "3.638 TB".
                     UInt64 DISK_KB = volume * 512 / 1024;
                     UInt64 DISK_MB = volume * 512 / 1024 / 1024;
                     UInt64 DISK_GB = volume * 512 / 1024 / 1024 / 1024;
@@ -227,7 +226,7 @@ namespace QuataRen
                     // the text empty.
                     if (DISK_TB > 1)
                     {
-                        DISK_TBData = DISK_TB + "." + DISK_TBpoint + " TB " + "(" + volume + ")";
+                        DISK_TBData = DISK_TB + "." + (DISK_TBpoint * 1000 / 1024).ToString("000") + " TB " + "(" + volume + ")";
                     }
                     else if (DISK_GB > 1)
                     {
@@ -242,7 +241,7 @@ namespace QuataRen
                         DISK_TBData = DISK_KB + " KB " + "(" + volume + ")";
                     }
 
-                    // Cuts off the "(sectors)" part but keeps the space before it, e.g. "3.654 TB
+                    // Cuts off the "(sectors)" part but keeps the space before it, e.g. "3.638 TB
                     // ".
                     if (DISK_TBData.IndexOf("(") >= 0)
                     {

@@ -59,6 +59,7 @@ namespace QuataRen
                 bool bRt1 = ValrorexSMART.Valrorex_5S_SET_DISKS_STATUS(pValrorexHandle);
                 if (!bRt1)
                 {
+                    ValrorexSMART.CloseDeviceHANDLE(pValrorexHandle);
                     MessageBox.Show("Valrorex_5S_SET_DISKS_STATUS error");
                     k_return = -5;
                     return k_return;
@@ -103,6 +104,9 @@ namespace QuataRen
                     Garrarix_Template g_Template = new Garrarix_Template();
                     
                     bool bRt = ValrorexSMART.Valrorex_5S_GET_DISKS_STATUS(pValrorexHandle1, IpArray1, ref g_Template, ref m_VALROREX_5S_DISKS_STATUS);
+                    // Neither the second handle nor the scratch space is needed after the get call.
+                    ValrorexSMART.CloseDeviceHANDLE(pValrorexHandle1);
+                    Marshal.FreeHGlobal(IpArray1);
                     if (!bRt)
                     {
                         MessageBox.Show("Valrorex_5S_GET_DISKS_STATUS error");
@@ -469,9 +473,9 @@ namespace QuataRen
                         // through to GB. The 1863 GB example prints "1863 GB".
                         if (ullCapacityTB > 1)
                         {
-                            // The part after the dot is the GB remainder modulo 1024, not a
-                            // decimal fraction. For example, 3726 GB prints as "3.654 TB".
-                            szModelName = ullCapacityTB.ToString() + "." + ullCapacityTemp.ToString() + " TB (" + ullSectorCount.ToString() + ")";
+                            // The part after the dot is the GB remainder modulo 1024 in
+                            // thousandths of a TB. For example, 3726 GB prints as "3.638 TB".
+                            szModelName = ullCapacityTB.ToString() + "." + (ullCapacityTemp * 1000 / 1024).ToString("000") + " TB (" + ullSectorCount.ToString() + ")";
                         }
                         else if (ullCapacityGB > 1)
                         {
@@ -815,7 +819,7 @@ namespace QuataRen
                         szModelName = "";
                         if (ullCapacityTB > 1)
                         {
-                            szModelName = ullCapacityTB.ToString() + "." + ullCapacityTemp.ToString() + " TB (" + ullSectorCount.ToString() + ")";
+                            szModelName = ullCapacityTB.ToString() + "." + (ullCapacityTemp * 1000 / 1024).ToString("000") + " TB (" + ullSectorCount.ToString() + ")";
                         }
                         else if (ullCapacityGB > 1)
                         {

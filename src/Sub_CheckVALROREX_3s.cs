@@ -32,8 +32,8 @@ namespace QuataRen
 
             byte[] FullBufdata = new byte[1024];
 
-            // 1024 bytes of unmanaged memory are allocated here, matching FullBufdata, and no path
-            // in this method calls FreeHGlobal on them.
+            // 1024 bytes of unmanaged memory are allocated here, matching FullBufdata, and freed
+            // on both paths below.
             IntPtr FullBufDataPtr = Marshal.AllocHGlobal(Marshal.SizeOf(FullBufdata[0]) * FullBufdata.Length);
 
             Garrarix_Template garrarix_Template = new Garrarix_Template();
@@ -63,14 +63,15 @@ namespace QuataRen
                 Global.F_FirstHDD = Convert.ToInt32(garrarix_Template.f_FirstHDD);
                 Global.F_SecHDD = Convert.ToInt32(garrarix_Template.f_SecHDD);                
                                                
-                // On success hDevice stays open and is returned to no caller, so it is never
-                // closed by this method.
+                // hDevice is returned to no caller, so it is closed here too.
+                ValrorexSMART.CloseDeviceHANDLE(hDevice);
+                Marshal.FreeHGlobal(FullBufDataPtr);
                 return true;
             }
             else
             {
-                // The handle is closed only on the failure path.
                 ValrorexSMART.CloseDeviceHANDLE(hDevice);
+                Marshal.FreeHGlobal(FullBufDataPtr);
 
                 return false;
             }
@@ -153,37 +154,37 @@ namespace QuataRen
 
                         // The boot code string is replaced straight away and is never stored.
                         str = "";
-                        // The else-if chain reports only the lowest set bit. With RSState 0x05,
-                        // only "Rebuild from Y to X, " is recorded.
+                        // Every set bit adds its text. With RSState 0x05, "Rebuild from Y to X,
+                        // Pri HDD had bad sector, " is recorded.
                         if ((garrarix_INFO.RSState & 0x01) == 1)
                         {
                             str = str + "Rebuild from Y to X, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x02) > 0)
+                        if ((garrarix_INFO.RSState & 0x02) > 0)
                         {
                             str = str + "Rebuild from X to Y, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x04) > 0)
+                        if ((garrarix_INFO.RSState & 0x04) > 0)
                         {
                             str = str + "Pri HDD had bad sector, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x08) > 0)
+                        if ((garrarix_INFO.RSState & 0x08) > 0)
                         {
                             str = str + "Sec HDD had bad sector, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x10) > 0)
+                        if ((garrarix_INFO.RSState & 0x10) > 0)
                         {
                             str = str + "System Fail, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x20) > 0)
+                        if ((garrarix_INFO.RSState & 0x20) > 0)
                         {
                             str = str + "Temperature Fail, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x40) > 0)
+                        if ((garrarix_INFO.RSState & 0x40) > 0)
                         {
                             str = str + "Fan Fail, ";
                         }
-                        else if ((garrarix_INFO.RSState & 0x80) > 0)
+                        if ((garrarix_INFO.RSState & 0x80) > 0)
                         {
                             str = str + "Scan, ";
                         }
@@ -577,15 +578,15 @@ namespace QuataRen
                             Global.combine_hdd_info[i].LBA_HDD2 = defaultValue + Volume_LBA_HDD1.ToString();
 
                         }
-                        else if (Global.combine_hdd_info[i].Status_HDD2 == defaultValue + "OFF")
+                        else
                         {
                             Global.combine_hdd_info[i].DiskType_HDD2 = defaultValue + "";
                             Global.combine_hdd_info[i].SerialNumber_HDD2 = defaultValue + "";
                             Global.combine_hdd_info[i].Model_HDD2 = defaultValue + "";
                             Global.combine_hdd_info[i].Capacity_HDD2 = defaultValue + "";
                             Global.combine_hdd_info[i].LBA_HDD2 = defaultValue + "";
-                            // Clearing the rebuild count lets an OFF secondary drive take the
-                            // Single Disk branch below.
+                            // A secondary drive that is OFF or no longer flagged is cleared.
+                            // Clearing the rebuild count lets it take the Single Disk branch below.
                             Global.combine_hdd_info[i].RAID_Rebuild = 0 + "";
                             Global.combine_hdd_info[i].i_RAID_Rebuild = 0;
 
@@ -622,9 +623,10 @@ namespace QuataRen
 
                     Marshal.Copy(FullBufDataPtr, FullBufdata, 0, 512);
                 }
-                // The handle is closed here for both outcomes of the probe. The unmanaged buffer
-                // is not freed.
+                // The handle is closed and the unmanaged buffer freed here for both outcomes of
+                // the probe.
                 ValrorexSMART.CloseDeviceHANDLE(hDevice);
+                Marshal.FreeHGlobal(FullBufDataPtr);
             }
         }
 

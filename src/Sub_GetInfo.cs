@@ -303,7 +303,7 @@ namespace QuataRen
             Global.combine_hdd_info[HDDnumber].g_szFirmwareRevision = firmware;
             ulong totalSectors = info.g_dwTotalSectors1;
             _ = totalSectors * 512uL / 1024uL / 1024uL / 1024uL;
-            if (model.IndexOf("VALROREX") > 0 && !SingleMode)
+            if (model.IndexOf("VALROREX") >= 0 && !SingleMode)
             {
                 // The "\0" characters are removed before Trim, because Trim does not remove NUL
                 // padding. The "model-serial" key must match how CopyList.CodeName was built.
@@ -329,7 +329,7 @@ namespace QuataRen
             {
                 string name = model.Replace("\0", "").Trim();
                 string sn = serialNumber.Replace("\0", "").Trim();
-                // WriteLog below reads SATAllinfoList[HDDnumber], so entries must be added in
+                // Other callers read SATAllinfoList by drive number, so entries must be added in
                 // drive-number order, starting at 0 with none skipped.
                 Global.SATAllinfoList.Add(new SATAcompare { CodeName = name + "-" + sn, ReadSequence = SelectHDDnumber(Global.OriginalHDDsName[HDDnumber]), ConnectState = false, TempLogCount = 0, FanLogCount = 0, Zero5LogCount = 0, C5LogCount = 0, C6LogCount = 0 });
                 //ReadSequence為硬碟排序
@@ -338,7 +338,7 @@ namespace QuataRen
             // is false.
             if (model.IndexOf("VALROREX") < 0 && !Global.LogDiskInfo)
             {
-                Sub_Log.WriteLog(Global.SATAllinfoList[HDDnumber].CodeName, HDDnumber, "39", "HDD_Info : " + Global.combine_hdd_info[HDDnumber].g_szModel.Replace("\0", "").Trim() + " , " + Global.combine_hdd_info[HDDnumber].g_szSerailNumber.Replace("\0", "").Trim() + " , " + (totalSectors * 512uL / 1024uL / 1024uL / 1024uL).ToString() + " GB");
+                Sub_Log.WriteLog(model.Replace("\0", "").Trim() + "-" + serialNumber.Replace("\0", "").Trim(), HDDnumber, "39", "HDD_Info : " + Global.combine_hdd_info[HDDnumber].g_szModel.Replace("\0", "").Trim() + " , " + Global.combine_hdd_info[HDDnumber].g_szSerailNumber.Replace("\0", "").Trim() + " , " + (totalSectors * 512uL / 1024uL / 1024uL / 1024uL).ToString() + " GB");
             }
         }
 

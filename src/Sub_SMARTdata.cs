@@ -60,8 +60,7 @@ namespace QuataRen
             //IDentify
             char v_Drive = Convert.ToChar(i_Device);
 
-            // Handle filled by OpenDeviceHANDLEp. It is not closed here, so each call opens a new
-            // handle.
+            // Handle filled by OpenDeviceHANDLEp, closed once the IDENTIFY call returns.
             IntPtr g_hDrive = new IntPtr();
 	        g_hDrive = IntPtr.Zero;
 
@@ -77,6 +76,7 @@ namespace QuataRen
 
             ValrorexSMART.Valrorex_5S_set_data_IDENTIFY(g_hDrive, sAttr, ref lpInBuffer, ref lpOutBuffer);
             Marshal.FreeHGlobal(sAttr);
+            ValrorexSMART.CloseDeviceHANDLE(g_hDrive);
 
            // Only the first 128 bytes of g_data are returned. The caller puts four such pages
            // together into one 512-byte block.
@@ -418,10 +418,11 @@ namespace QuataRen
                     Global.HealthSMARTlist.Add(new HealthSetting());
                 }
 
-                if (Global.HealthSMARTlist.Count > 0)
+                if (Health_Zero5.Count > 0 || Health_C5.Count > 0 || Health_C6.Count > 0)
                 {
                     int aa = Global.HealthSMARTlist.Count - 1;
-                    // Values go into the last entry in the list.
+                    // Values go into the entry just added, so a drive without any of the three
+                    // leaves an earlier drive's entry alone.
                     Global.HealthSMARTlist[aa].ReadSequence = Sequence;
 
                     if (Health_Zero5.Count > 0)

@@ -54,6 +54,8 @@ namespace QuataRen.Tests
         public void FiveThousandRebuildIsShownAndLoggedToTheEnd()
         {
             Helper.Reset();
+            // 2053 GB: 2 TB and 5 GB
+            Helper.SetDevice(2, "g_Port0_TotalBlocks", "0x00 0x00 0x00 0x01 0x00 0x9F 0xFF 0xFF");
             using (Form_Main form = Helper.Start())
             {
                 Helper.Menu(form, "MenuNext02").PerformClick();
@@ -65,6 +67,7 @@ namespace QuataRen.Tests
                 Assert.Equal("Rebuilding", Helper.Text(form, "Label_SystemStatus"));
                 Assert.Equal("Status :  Pri   →   Sec", Helper.Text(form, "label_T_Rebuilding"));
                 Assert.Equal(25, Helper.Find<MyProgressBar>(form, "MyProgressBar_Rebuild").Value);
+                Assert.Equal("2.004 TB", Helper.Text(form, "TextBox_PriCapacity"));
                 Assert.Contains("SATA_Rebuild_Start", Helper.Log(Enclosure5000));
                 Assert.Contains("SATA_Rebuild : 25%", Helper.Log(Enclosure5000));
 
@@ -75,6 +78,16 @@ namespace QuataRen.Tests
 
                 Assert.Equal("Normal", Helper.Text(form, "Label_SystemStatus"));
                 Assert.Contains("SATA_Rebuild_Finish", Helper.Log(Enclosure5000));
+            }
+
+            // An enclosure whose model begins with VALROREX is polled as one too.
+            Helper.Reset();
+            Helper.SetDevice(2, "g_szModel", "VALROREX 5000 RAID1");
+            using (Form_Main form = Helper.Start())
+            {
+                Helper.Menu(form, "MenuNext02").PerformClick();
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Equal("Normal", Helper.Text(form, "Label_SystemStatus"));
             }
         }
     
