@@ -416,10 +416,6 @@ namespace QuataRen
                 if (Health_Zero5.Count > 0 || Health_C5.Count > 0 || Health_C6.Count > 0)
                 {
                     Global.HealthSMARTlist.Add(new HealthSetting());
-                }
-
-                if (Health_Zero5.Count > 0 || Health_C5.Count > 0 || Health_C6.Count > 0)
-                {
                     int aa = Global.HealthSMARTlist.Count - 1;
                     // Values go into the entry just added, so a drive without any of the three
                     // leaves an earlier drive's entry alone.
@@ -442,7 +438,7 @@ namespace QuataRen
                 }
                 else
                 {
-                    // Reached only when no entry was ever added in this pass.
+                    // Reached when this drive has none of the three.
                     Global.CatchList.Add(" - Did not detect SMART\r\n");
                 }
             }
