@@ -184,7 +184,7 @@ namespace QuataRen
 
        //=====================================================================
         //將SMART區分為ARAID及HDD
-        public static _COMBINE_HDD_INFO[] combine_hdd_info = new _COMBINE_HDD_INFO[4];
+        public static _COMBINE_HDD_INFO[] combine_hdd_info = new _COMBINE_HDD_INFO[10];
 
 
         //儲存進入dashboard的四個錶紙物件 (length,width,status)->( AGauge Object)  PriHDDstate

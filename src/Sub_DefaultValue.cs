@@ -236,8 +236,8 @@ namespace QuataRen
                 MenuItemTmp.Visible = true;
             }
 
-            // Only counts 1 to 5 are handled. With 0 or more than five names no branch runs, and
-            // all five items stay visible with empty text.
+            // With 0 names no branch runs, and all five items stay visible with empty text. With
+            // more than five names the first five take the five items.
             if (hddName.Count == 1)
             {
                 for (int ID = 0; ID < hddName.Count; ID++)
@@ -272,9 +272,9 @@ namespace QuataRen
 
                 ToolStripItemList[4].Visible = false;
             }
-            else if (hddName.Count == 5)
+            else if (hddName.Count >= 5)
             {
-                for (int ID = 0; ID < hddName.Count; ID++)
+                for (int ID = 0; ID < ToolStripItemList.Count; ID++)
                     ToolStripItemList[ID].Text = hddName[ID];
             }
         }

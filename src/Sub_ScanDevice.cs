@@ -198,9 +198,9 @@ namespace QuataRen
 
             Sub_Log.WriteLog(Global.LogSystemFolder, 999, "11", "Scan_Disk : " + string.Join(" , ", Global.OriginalHDDsName.ToArray()));
 
-            // Up to four disks fill that many slots and hide the rest. With five disks every slot
-            // is shown, so DeviceList must not have more entries than AllHDD_SortList in that
-            // case. Counts above five leave the slots as they were.
+            // Up to four disks fill that many slots and hide the rest. With five or more disks
+            // every slot is shown, so DeviceList must not have more entries than AllHDD_SortList
+            // in that case.
             switch (comboBox.Items.Count)
             {
                 case 0:
@@ -241,11 +241,13 @@ namespace QuataRen
                             }
                             else
                             {
-                                // A disk that is not a VALROREX unit gets the fixed label "HDD" and
-                                // a different icon. Its position is not reset, so a shift made
-                                // earlier for a VALROREX unit in that slot stays in place.
+                                // A disk that is not a VALROREX unit gets the fixed label "HDD", a
+                                // different icon and the slot's base position back, in case a
+                                // VALROREX unit shifted it earlier.
                                 Global.DeviceList[i].label.Text = "HDD";
                                 Global.DeviceList[i].HDDimage.Image = Resources.HDD_03;
+                                Global.DeviceList[i].label.Location = new System.Drawing.Point(Global.LabelX, Global.DeviceList[i].label.Location.Y);
+                                Global.DeviceList[i].HDDimage.Location = new System.Drawing.Point(Global.PictureboX, Global.DeviceList[i].HDDimage.Location.Y);
                             }
                         }
                         else
@@ -281,6 +283,8 @@ namespace QuataRen
                             {
                                 Global.DeviceList[i].label.Text = "HDD";
                                 Global.DeviceList[i].HDDimage.Image = Resources.HDD_03;
+                                Global.DeviceList[i].label.Location = new System.Drawing.Point(Global.LabelX, Global.DeviceList[i].label.Location.Y);
+                                Global.DeviceList[i].HDDimage.Location = new System.Drawing.Point(Global.PictureboX, Global.DeviceList[i].HDDimage.Location.Y);
                             }
                         }
                         else
@@ -316,6 +320,8 @@ namespace QuataRen
                             {
                                 Global.DeviceList[i].label.Text = "HDD";
                                 Global.DeviceList[i].HDDimage.Image = Resources.HDD_03;
+                                Global.DeviceList[i].label.Location = new System.Drawing.Point(Global.LabelX, Global.DeviceList[i].label.Location.Y);
+                                Global.DeviceList[i].HDDimage.Location = new System.Drawing.Point(Global.PictureboX, Global.DeviceList[i].HDDimage.Location.Y);
                             }
                         }
                         else
@@ -351,6 +357,8 @@ namespace QuataRen
                             {
                                 Global.DeviceList[i].label.Text = "HDD";
                                 Global.DeviceList[i].HDDimage.Image = Resources.HDD_03;
+                                Global.DeviceList[i].label.Location = new System.Drawing.Point(Global.LabelX, Global.DeviceList[i].label.Location.Y);
+                                Global.DeviceList[i].HDDimage.Location = new System.Drawing.Point(Global.PictureboX, Global.DeviceList[i].HDDimage.Location.Y);
                             }
                         }
                         else
@@ -362,13 +370,14 @@ namespace QuataRen
                     break;
 
                 case 5:
+                default:
                     for (int i = 0; i < Global.DeviceList.Count; i++)
                     {
                         string VALROREX_SN = "";
                         Global.DeviceList[i].HDDimage.Visible = true;
                         Global.DeviceList[i].label.Visible = true;
                         // This case has no slot-index guard. Every DeviceList entry is indexed
-                        // into AllHDD_SortList, which holds five entries here.
+                        // into AllHDD_SortList, which holds five or more entries here.
                         if (Global.AllHDD_SortList[i].IndexOf("VALROREX") >= 0)
                         {
                             VALROREX_SN = "";
@@ -386,6 +395,8 @@ namespace QuataRen
                         {
                             Global.DeviceList[i].label.Text = "HDD";
                             Global.DeviceList[i].HDDimage.Image = Resources.HDD_03;
+                            Global.DeviceList[i].label.Location = new System.Drawing.Point(Global.LabelX, Global.DeviceList[i].label.Location.Y);
+                            Global.DeviceList[i].HDDimage.Location = new System.Drawing.Point(Global.PictureboX, Global.DeviceList[i].HDDimage.Location.Y);
                         }
                     }
                     break;

@@ -24,7 +24,7 @@ namespace QuataRen.Tests
                 if (field.GetValue(null) is IList list && !field.FieldType.IsArray)
                     list.Clear();
             }
-            Global.combine_hdd_info = new _COMBINE_HDD_INFO[4];
+            Global.combine_hdd_info = new _COMBINE_HDD_INFO[Global.combine_hdd_info.Length];
             Global.NeedToScan = Global.BuzzerEvent = Global.StarFail = false;
             Global.TemperatureInfo = true;
             Directory.CreateDirectory(Folder);
