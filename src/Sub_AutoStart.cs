@@ -7,12 +7,12 @@ namespace QuataRen
     public class Sub_AutoStart
     {
         /// <summary>
-        /// CreateSubKey opens each key, creating it if missing, with write access. Under HKLM this
-        /// needs administrator rights, otherwise it throws.
+        /// CreateSubKey opens the key, creating it and its parents if missing, with write access.
+        /// Under HKLM this needs administrator rights, otherwise it throws.
         /// </summary>
         private static RegistryKey getRunKey()
         {
-            return Registry.LocalMachine.CreateSubKey("SOFTWARE").CreateSubKey("Microsoft").CreateSubKey("Windows").CreateSubKey("CurrentVersion").CreateSubKey("Run");
+            return Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
         }
 
         private bool chk(string key)
