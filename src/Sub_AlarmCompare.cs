@@ -82,19 +82,20 @@ namespace QuataRen
 
             if (Global.HealthSMARTlist.Count > 0)
             {
-                // Index i is used in HealthSMARTlist, so it must be at least as long as
-                // OriginalVALROREXName; the entry's ReadSequence picks the drive in SATAllinfoList.
-                for (int i = 0; i < Global.OriginalVALROREXName.Count; i++)
+                // An enclosure without any of 05, C5 and C6 has no entry in HealthSMARTlist, so i
+                // walks the entries; the entry's ReadSequence picks the drive in SATAllinfoList
+                // and its name.
+                for (int i = 0; i < Global.OriginalVALROREXName.Count && i < Global.HealthSMARTlist.Count; i++)
                 {
                     if (AlarmZero5(i))
                     {
-                        string msg = " - Warring : " + Global.OriginalVALROREXName[i] + " Health Status '05' is out of setting range (" + Global.HealthSettingList[0].Zero5.ToString() + ")";
+                        string msg = " - Warring : " + Global.OriginalHDDsName[Global.HealthSMARTlist[i].ReadSequence] + " Health Status '05' is out of setting range (" + Global.HealthSettingList[0].Zero5.ToString() + ")";
 
                         // SMART alarms mail while the alarm is not yet active, not through the
                         // MailedCheck counter.
                         if (Global.AlarMailSwitch == "On" && !ActiveCheck("SMART_Zero5_Alarm"))
                         {
-                            form_Email.SMTPmail("VALROREX Alarm(" + DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss") + ")", "Detect " + Global.OriginalVALROREXName[i] + " Health Status '05' is out of range .");
+                            form_Email.SMTPmail("VALROREX Alarm(" + DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss") + ")", "Detect " + Global.OriginalHDDsName[Global.HealthSMARTlist[i].ReadSequence] + " Health Status '05' is out of range .");
                         }
 
                         SelectAlarm("SMART_Zero5_Alarm", true);
@@ -110,11 +111,11 @@ namespace QuataRen
 
                     if (AlarmC5(i))
                     {
-                        string msg = " - Warring : " + Global.OriginalVALROREXName[i] + " Health Status 'C5' is out of setting range (" + Global.HealthSettingList[0].C5.ToString() + ")";
+                        string msg = " - Warring : " + Global.OriginalHDDsName[Global.HealthSMARTlist[i].ReadSequence] + " Health Status 'C5' is out of setting range (" + Global.HealthSettingList[0].C5.ToString() + ")";
 
                         if (Global.AlarMailSwitch == "On" && !ActiveCheck("SMART_C5_Alarm"))
                         {
-                            form_Email.SMTPmail("VALROREX Alarm(" + DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss") + ")", "Detect " + Global.OriginalVALROREXName[i] + " Health Status 'C5' is out of range .");
+                            form_Email.SMTPmail("VALROREX Alarm(" + DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss") + ")", "Detect " + Global.OriginalHDDsName[Global.HealthSMARTlist[i].ReadSequence] + " Health Status 'C5' is out of range .");
                         }
 
                         SelectAlarm("SMART_C5_Alarm", true);
@@ -130,11 +131,11 @@ namespace QuataRen
 
                     if (AlarmC6(i))
                     {
-                        string msg = " - Warring : " + Global.OriginalVALROREXName[i] + " Health Status 'C6' is out of setting range (" + Global.HealthSettingList[0].C6.ToString() + ")";                        
+                        string msg = " - Warring : " + Global.OriginalHDDsName[Global.HealthSMARTlist[i].ReadSequence] + " Health Status 'C6' is out of setting range (" + Global.HealthSettingList[0].C6.ToString() + ")";                        
 
                         if (Global.AlarMailSwitch == "On" && !ActiveCheck("SMART_C6_Alarm"))
                         {
-                            form_Email.SMTPmail("VALROREX Alarm(" + DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss") + ")", "Detect " + Global.OriginalVALROREXName[i] + " Health Status 'C6' is out of range .");
+                            form_Email.SMTPmail("VALROREX Alarm(" + DateTime.Now.ToString("yyyy/MM/dd - HH:mm:ss") + ")", "Detect " + Global.OriginalHDDsName[Global.HealthSMARTlist[i].ReadSequence] + " Health Status 'C6' is out of range .");
                         }
 
                         SelectAlarm("SMART_C6_Alarm", true);

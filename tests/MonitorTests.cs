@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -96,6 +97,10 @@ namespace QuataRen.Tests
         {
             Helper.Reset();
             Helper.SetDevice(1, "Attribute=0xC5 ", "0x0032 200 200 150");
+            // The enclosure read after it has none of 05, C5 and C6: the pass still runs.
+            string devices = File.ReadAllText(Helper.Devices);
+            int last = devices.LastIndexOf("\n[drive]");
+            File.WriteAllText(Helper.Devices, devices.Substring(0, last) + Regex.Replace(devices.Substring(last), @"^Attribute=0x(05|C5|C6) .*\n", "", RegexOptions.Multiline));
             using (Form_Main form = Helper.Start())
             {
                 ListViewItem c5 = Helper.Find<ListView>(form, "ListView_SMART").Items[7];
@@ -127,6 +132,14 @@ namespace QuataRen.Tests
                 Assert.Equal("Samsung SSD 860 EVO 500GB", Helper.Menu(form, "MenuNext03").Text);
                 Assert.True(Helper.Menu(form, "MenuNext04").Available);
                 Assert.Equal("AS VALROREX 3500 RAID1", Helper.Text(form, "Label_Title"));
+
+                // A fifth and a sixth drive.
+                File.AppendAllText(Helper.Devices, "\n[drive]\nName=Physical4_ST2000DM008\ng_szModel=ST2000DM008-2FR102\ng_szSerailNumber=ZFL1X92Q\n" +
+                    "\n[drive]\nName=Physical5_ST1000DM010\ng_szModel=ST1000DM010-2EP102\ng_szSerailNumber=Z9A3TXKA\n");
+                Global.NeedToScan = true;
+                form.Timer_Monitor_Tick(null, null);
+                form.Timer_Monitor_Tick(null, null);
+                Assert.Equal(6, Helper.Find<ComboBox>(form, "ComboBox_MainHDD").Items.Count);
             }
         }
     }
