@@ -97,7 +97,7 @@ namespace QuataRen
                     returnvalue = -2;
                     return returnvalue;
                 }
-                else if (Status != 0x20)
+                else if (Status != Global.CMD_COMPLETE)
                 {
                     returnvalue = -3;
                     return returnvalue;

@@ -132,7 +132,7 @@ namespace QuataRen
                         }
                         return k_return;
                     }
-                    else if (ucStatus != 32)
+                    else if (ucStatus != Global.CMD_COMPLETE)
                     {
                         k_return = -3;
                         return k_return;

@@ -99,8 +99,8 @@ namespace QuataRen
                     return MyStatus;
                 }
 
-                // Any status byte other than 0x20 is treated as an invalid reply and returns -3.
-                if (VARAIDStatus != 0x20)
+                // Any status byte other than CMD_COMPLETE is an invalid reply and returns -3.
+                if (VARAIDStatus != Global.CMD_COMPLETE)
                 {
                     MyStatus = -3;
                     return MyStatus;

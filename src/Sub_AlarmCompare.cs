@@ -159,7 +159,7 @@ namespace QuataRen
                 if (!Global.CatchList.Contains(msg + "\r\n") && richTextBox.Text.IndexOf(msg) < 0 && Global.SMARTInfo)
                 {
                     Global.CatchList.Add(msg + "\r\n");
-                    Sub_Log.WriteLog(Global.LogSystemFolder, 999, "65", "05_C5_C6 Disappear");
+                    Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "65", "05_C5_C6 Disappear");
                 }
             }
         }

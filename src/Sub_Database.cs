@@ -117,7 +117,7 @@ namespace QuataRen
             string Serialnumber = "";
             string HeadString= "date, time, locla_name, serialnumber, log_code, value";
             string Content = "";
-            if (WhicHDD == 999)
+            if (WhicHDD == (int)LogType.S999)
             {
                 Serialnumber = "System";
             }

@@ -55,7 +55,7 @@ namespace QuataRen
             Global.NormalOrderList.Add("F1");
             Global.NormalOrderList.Add("T1");
 
-            Sub_Log.WriteLog(Global.LogSystemFolder, 999, "49", "Default_AlarmSwitch : " + Global.AlarmActive);
+            Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "49", "Default_AlarmSwitch : " + Global.AlarmActive);
 
             // With no saved settings the recipe list is left as it was, including whatever an
             // earlier call put there.
@@ -74,9 +74,9 @@ namespace QuataRen
                     x++;
                     Global.AlarmRecipeList.Add(new AlarmSetting() { MinTemp = Global.AlarmSettingList[AlarmCount], MaxTemp = Global.AlarmSettingList[AlarmCount + 1], Fan = Global.AlarmSettingList[AlarmCount + 2] });
 
-                    Sub_Log.WriteLog(Global.LogSystemFolder, 999, "50", "Default_MinTemp(" + x + ") : " + Global.AlarmSettingList[AlarmCount].ToString());
-                    Sub_Log.WriteLog(Global.LogSystemFolder, 999, "51", "Default_MaxTemp(" + x + ") : " + Global.AlarmSettingList[AlarmCount + 1].ToString());
-                    Sub_Log.WriteLog(Global.LogSystemFolder, 999, "52", "Default_Fan(" + x + ") : " + Global.AlarmSettingList[AlarmCount + 2].ToString());
+                    Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "50", "Default_MinTemp(" + x + ") : " + Global.AlarmSettingList[AlarmCount].ToString());
+                    Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "51", "Default_MaxTemp(" + x + ") : " + Global.AlarmSettingList[AlarmCount + 1].ToString());
+                    Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "52", "Default_Fan(" + x + ") : " + Global.AlarmSettingList[AlarmCount + 2].ToString());
                 }
             }
         }

@@ -113,7 +113,7 @@ namespace QuataRen
         //此為Debug時記錄狀態以及標記時間的Log
         public static void ForDebug(string Mark)
         {
-            WriteLog(Global.LogSystemFolder, 999, "8888", "Debug : " + Mark);
+            WriteLog(Global.LogSystemFolder, (int)LogType.S999, "8888", "Debug : " + Mark);
         }
     }
 }

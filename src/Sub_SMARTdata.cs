@@ -108,7 +108,7 @@ namespace QuataRen
         {
             // Quiet while GetAllSMART is looping, so a full pass logs once.
             if(!Global.LogSMART)
-                Sub_Log.WriteLog(Global.LogSystemFolder, 999, "20", "SMART_Process");
+                Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "20", "SMART_Process");
 
             int p_Device = i_Device;
             char v_Drive = Convert.ToChar(p_Device);

@@ -44,7 +44,7 @@ namespace QuataRen
             Console.WriteLine("");
             Console.WriteLine("# Total Device = " + uiRetVal.ToString());
 
-            Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "# Total Device = " + uiRetVal.ToString());
+            Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "# Total Device = " + uiRetVal.ToString());
 
             for (int uiIndex = 0; uiIndex < uiRetVal; uiIndex++)
             {
@@ -59,7 +59,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName);
                         Global.combine_hdd_info[0].g_szHDDName = HDDName;
                         Console.WriteLine("Device [1]: '" + HDDName.Substring(0, 26) + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [1]: '" + HDDName.Substring(0, 26) + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [1]: '" + HDDName.Substring(0, 26) + "'");
                         break;
 
                     case 1:
@@ -67,7 +67,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName2);
                         Global.combine_hdd_info[1].g_szHDDName = HDDName2;
                         Console.WriteLine("Device [2]: '" + HDDName2.Substring(0, 26) + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [2]: '" + HDDName2.Substring(0, 26) + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [2]: '" + HDDName2.Substring(0, 26) + "'");
                         break;
 
                     case 2:
@@ -75,7 +75,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName3);
                         Global.combine_hdd_info[2].g_szHDDName = HDDName3;
                         Console.WriteLine("Device [3]: '" + HDDName3 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [3]: '" + HDDName3 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [3]: '" + HDDName3 + "'");
                         break;
 
                     case 3:
@@ -86,7 +86,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName4);
                         Global.combine_hdd_info[3].g_szHDDName = HDDName4;
                         Console.WriteLine("Device [4]: '" + HDDName4 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [4]: '" + HDDName4 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [4]: '" + HDDName4 + "'");
                         break;
 
                     case 4:
@@ -94,7 +94,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName5);
                         Global.combine_hdd_info[4].g_szHDDName = HDDName5;
                         Console.WriteLine("Device [5]: '" + HDDName5 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [5]: '" + HDDName5 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [5]: '" + HDDName5 + "'");
                         break;
 
                     case 5:
@@ -102,7 +102,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName6);
                         Global.combine_hdd_info[5].g_szHDDName = HDDName6;
                         Console.WriteLine("Device [6]: '" + HDDName6 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [6]: '" + HDDName6 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [6]: '" + HDDName6 + "'");
                         break;
 
                     case 6:
@@ -110,7 +110,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName7);
                         Global.combine_hdd_info[6].g_szHDDName = HDDName7;
                         Console.WriteLine("Device [7]: '" + HDDName7 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [7]: '" + HDDName7 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [7]: '" + HDDName7 + "'");
                         break;
 
                     case 7:
@@ -118,7 +118,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName8);
                         Global.combine_hdd_info[7].g_szHDDName = HDDName8;
                         Console.WriteLine("Device [8]: '" + HDDName8 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [8]: '" + HDDName8 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [8]: '" + HDDName8 + "'");
                         break;
 
                     case 8:
@@ -126,7 +126,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName9);
                         Global.combine_hdd_info[8].g_szHDDName = HDDName9;
                         Console.WriteLine("Device [9]: '" + HDDName9 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [9]: '" + HDDName9 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [9]: '" + HDDName9 + "'");
                         break;
 
                     case 9:
@@ -134,7 +134,7 @@ namespace QuataRen
                         comboBox.Items.Add(HDDName10);
                         Global.combine_hdd_info[9].g_szHDDName = HDDName10;
                         Console.WriteLine("Device [10]: '" + HDDName10 + "'");
-                        Sub_Log.WriteLog(Global.LogSystemFolder, 999, "999", "Device [10]: '" + HDDName10 + "'");
+                        Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "999", "Device [10]: '" + HDDName10 + "'");
                         break;
 
                     default:
@@ -196,7 +196,7 @@ namespace QuataRen
                 }
             }
 
-            Sub_Log.WriteLog(Global.LogSystemFolder, 999, "11", "Scan_Disk : " + string.Join(" , ", Global.OriginalHDDsName.ToArray()));
+            Sub_Log.WriteLog(Global.LogSystemFolder, (int)LogType.S999, "11", "Scan_Disk : " + string.Join(" , ", Global.OriginalHDDsName.ToArray()));
 
             // Up to four disks fill that many slots and hide the rest. With five or more disks
             // every slot is shown, so DeviceList must not have more entries than AllHDD_SortList
