@@ -54,9 +54,9 @@ namespace QuataRen
                 // Keep the close, pause and reopen order.
                 Thread.Sleep(250);
 
-                String U12V = "[S] ";
-                // U12V ends up empty, so every field below gets no prefix.
-                U12V = "";
+                String prefix = "[S] ";
+                // prefix ends up empty, so every field below gets no prefix.
+                prefix = "";
 
                 IntPtr the_device_pointer1 = new IntPtr(0);
                 UInt32 size1;
@@ -146,7 +146,7 @@ namespace QuataRen
                     // For example, 01 23 45 17 gives "012345.7".
                     String s1 = String.Format("{0:X2}{1:X2}{2:X2}.{3:X1}", g_Data_Firmware_Version_0, g_Data_Firmware_Version_1, g_Data_Firmware_Version_2, g_Data_Firmware_Version_3 & 0x0F);
 
-                    Global.combine_hdd_info[SelectOne].g_szFirmwareRevision = U12V + s1;
+                    Global.combine_hdd_info[SelectOne].g_szFirmwareRevision = prefix + s1;
 
                     Byte g_Data_Serial_Number_0 = capability.g_Data_Serial_Number[0];
                     Byte g_Data_Serial_Number_1 = capability.g_Data_Serial_Number[1];
@@ -166,14 +166,14 @@ namespace QuataRen
                     Byte g_Data_Fan_Speed_Control = capability.g_Data_Fan_Speed_Control;
 
                     Byte g_Data_Temperature_Value = capability.g_Data_Temperature_Value;
-                    Global.combine_hdd_info[SelectOne].RAID_CurrentTemp = U12V + g_Data_Temperature_Value.ToString();
+                    Global.combine_hdd_info[SelectOne].RAID_CurrentTemp = prefix + g_Data_Temperature_Value.ToString();
 
                     Byte g_Data_Fan_Speed_0 = capability.g_Data_Fan_Speed[0];
                     Byte g_Data_Fan_Speed_1 = capability.g_Data_Fan_Speed[1];
 
                     // The two bytes are big-endian; 16 * 16 is 256. For example, 0x04, 0xB0 gives
                     // 4 * 256 + 176 = 1200 rpm.
-                    Global.combine_hdd_info[SelectOne].RAID_Fan_Speed_rpm = U12V + ((g_Data_Fan_Speed_0 * 16 * 16) + g_Data_Fan_Speed_1).ToString();
+                    Global.combine_hdd_info[SelectOne].RAID_Fan_Speed_rpm = prefix + ((g_Data_Fan_Speed_0 * 16 * 16) + g_Data_Fan_Speed_1).ToString();
 
                     Capability_Modelname = new String(capability.g_Data_Model_Name);
                     String Capability_Modelname1 = "";
@@ -249,9 +249,9 @@ namespace QuataRen
                         DISK_TBData = DISK_TBData.Substring(0, cutpoint);
                     }
 
-                    Global.combine_hdd_info[SelectOne].RAID_System_Capacity = U12V + DISK_TBData;
+                    Global.combine_hdd_info[SelectOne].RAID_System_Capacity = prefix + DISK_TBData;
                     // The raw sector count is stored separately from the display text.
-                    Global.combine_hdd_info[SelectOne].RAID_System_Capacity_LBA = U12V + volume.ToString();
+                    Global.combine_hdd_info[SelectOne].RAID_System_Capacity_LBA = prefix + volume.ToString();
 
                     Byte g_CRC_0 = capability.g_CRC[0];
                     Byte g_CRC_1 = capability.g_CRC[1];

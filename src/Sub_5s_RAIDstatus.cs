@@ -26,7 +26,7 @@ namespace QuataRen
                 // valid char code.
                 char SelectSATAHddTag = Convert.ToChar(SelectOne);                
 
-                string fuuu;
+                string prefix;
                 IntPtr Ahandle = IntPtr.Zero;
 
                 // The device is opened twice: once to send the status request, then again to read
@@ -53,9 +53,9 @@ namespace QuataRen
                 //---------------------------------------------
                 System.Threading.Thread.Sleep(250);
 
-                // fuuu is always empty here, so the status and rebuild strings below carry no
+                // prefix is always empty here, so the status and rebuild strings below carry no
                 // prefix.
-                fuuu = "";                
+                prefix = "";                
                 //---------------------------------------------
 
                 char SelectSATAHddTag1 = Convert.ToChar(SelectOne);
@@ -172,7 +172,7 @@ namespace QuataRen
                         break;
                 }
 
-                Global.combine_hdd_info[SelectOne].RAID_System_Status = fuuu + myStatus;
+                Global.combine_hdd_info[SelectOne].RAID_System_Status = prefix + myStatus;
                 //-------------------
 
                 Byte Volume0_Mode = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Mode;
@@ -276,7 +276,7 @@ namespace QuataRen
                     // Integer percentage, truncated. Example: tag 250 of 1000 blocks gives 25.
                     VolumeRATE = (Volume0_Tag_LBA * 100 / TotalCapacityinBytes);
                 }
-                Global.combine_hdd_info[SelectOne].RAID_Rebuild = fuuu + String.Format("{0}", VolumeRATE);
+                Global.combine_hdd_info[SelectOne].RAID_Rebuild = prefix + String.Format("{0}", VolumeRATE);
                 Global.combine_hdd_info[SelectOne].i_RAID_Rebuild = (int)VolumeRATE;
 
                 string myTailSignature = new string(MyVALROREX_5S_RAID_STATUSinfomation1.g_TailSignature);

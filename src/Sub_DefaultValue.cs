@@ -310,12 +310,12 @@ namespace QuataRen
             {
                 if (controls is ComboBox)
                 {
-                    ComboBox IndecompboBox = (ComboBox)controls;
-                    if (IndecompboBox.Name == "ComboBox_MainHDD")
+                    ComboBox comboBox = (ComboBox)controls;
+                    if (comboBox.Name == "ComboBox_MainHDD")
                     {
                         // Needs Global.AllHDD_SortList to hold at least one drive, because [0] is
                         // read directly.
-                        IndecompboBox.SelectedIndex = sub_GetInfo.SelectHDDnumber(Global.AllHDD_SortList[0]);
+                        comboBox.SelectedIndex = sub_GetInfo.SelectHDDnumber(Global.AllHDD_SortList[0]);
                     }
                 }
             }

@@ -24,7 +24,7 @@ namespace QuataRen
             // The health list is rebuilt on every pass, so entries from an earlier pass never mix
             // with this one.
             Global.HealthSMARTlist.Clear();
-            int aa = 0;
+            int valrorexFound = 0;
             for (int i_HDD = 0; i_HDD < Global.OriginalHDDsName.Count; i_HDD++)
             {
                 // IndexOf > 0 needs "VALROREX" after the first character. A name that starts with
@@ -32,9 +32,9 @@ namespace QuataRen
                 if (Global.OriginalHDDsName[i_HDD].IndexOf("VALROREX") > 0)
                 {
                     GetSMART(i_HDD, 0, ListView_SMART, true, true);
-                    aa = 1;
+                    valrorexFound = 1;
                 }
-                else if(i_HDD == (Global.OriginalHDDsName.Count - 1) && aa == 0)
+                else if(i_HDD == (Global.OriginalHDDsName.Count - 1) && valrorexFound == 0)
                 {
                     GetSMART(i_HDD, 0, ListView_SMART, true, true);
                 }
@@ -416,25 +416,25 @@ namespace QuataRen
                 if (Health_Zero5.Count > 0 || Health_C5.Count > 0 || Health_C6.Count > 0)
                 {
                     Global.HealthSMARTlist.Add(new HealthSetting());
-                    int aa = Global.HealthSMARTlist.Count - 1;
+                    int entry = Global.HealthSMARTlist.Count - 1;
                     // Values go into the entry just added, so a drive without any of the three
                     // leaves an earlier drive's entry alone.
-                    Global.HealthSMARTlist[aa].ReadSequence = Sequence;
+                    Global.HealthSMARTlist[entry].ReadSequence = Sequence;
 
                     if (Health_Zero5.Count > 0)
-                        Global.HealthSMARTlist[aa].Zero5 = Convert.ToInt32(Health_Zero5[1]);
+                        Global.HealthSMARTlist[entry].Zero5 = Convert.ToInt32(Health_Zero5[1]);
                     else if (Health_Zero5.Count == 0)
-                        Global.HealthSMARTlist[aa].Zero5 = 999999;
+                        Global.HealthSMARTlist[entry].Zero5 = 999999;
 
                     if (Health_C5.Count > 0)
-                        Global.HealthSMARTlist[aa].C5 = Convert.ToInt32(Health_C5[1]);
+                        Global.HealthSMARTlist[entry].C5 = Convert.ToInt32(Health_C5[1]);
                     else if (Health_C5.Count == 0)
-                        Global.HealthSMARTlist[aa].C5 = 999999;
+                        Global.HealthSMARTlist[entry].C5 = 999999;
 
                     if (Health_C6.Count > 0)
-                        Global.HealthSMARTlist[aa].C6 = Convert.ToInt32(Health_C6[1]);
+                        Global.HealthSMARTlist[entry].C6 = Convert.ToInt32(Health_C6[1]);
                     else if (Health_C6.Count == 0)
-                        Global.HealthSMARTlist[aa].C6 = 999999;
+                        Global.HealthSMARTlist[entry].C6 = 999999;
                 }
                 else
                 {

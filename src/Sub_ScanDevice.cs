@@ -165,16 +165,16 @@ namespace QuataRen
             Global.AllHDD_SortList.Clear();
             foreach (var source in comboBox.Items)
             {
-                string KK = source.ToString().Replace("\0", "").Trim();
+                string deviceName = source.ToString().Replace("\0", "").Trim();
                 // The match is case-sensitive and finds "VALROREX" anywhere in the name, not only
                 // at its start.
-                if (KK.IndexOf("VALROREX") != -1)
+                if (deviceName.IndexOf("VALROREX") != -1)
                 {
-                    Global.OriginalVALROREXName.Add(KK);
-                    Global.AllHDD_SortList.Add(KK);
+                    Global.OriginalVALROREXName.Add(deviceName);
+                    Global.AllHDD_SortList.Add(deviceName);
                     // Remove deletes only the first equal entry, so duplicate names stay in
                     // Other_HDD one fewer time each.
-                    Other_HDD.Remove(KK);
+                    Other_HDD.Remove(deviceName);
                 }
             }
 

@@ -31,18 +31,18 @@ namespace QuataRen
         /// </summary>
         public bool StillInsertEvent()
         {
-            bool Boolean = false;
+            bool searching = false;
 
             for (int i = 0; i < Global.WannaConnectList.Count; i++)
             {
                 if (Global.WannaConnectList[i].SearchingPri || Global.WannaConnectList[i].SearchingSec)
                 {
-                    Boolean = true;
+                    searching = true;
                     break;
                 }
             }
 
-            return Boolean;
+            return searching;
         }
 
         /// <summary>
