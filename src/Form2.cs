@@ -95,7 +95,7 @@ namespace QuataRen
                         sID = "OK";
                     }
                 }
-                else if (((ushort)(sAttr.wStatusFlags & 1) == 1))
+                else if ((sAttr.wStatusFlags & 1) == 1)
                 {
                     sID = "";
                 }

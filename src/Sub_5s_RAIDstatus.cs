@@ -195,12 +195,12 @@ namespace QuataRen
                 // ConverIndex[0] holds the least significant byte; the first two bytes are not
                 // used.
                 Byte[] ConverIndex = new Byte[7];
-                ConverIndex[0] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[7];
-                ConverIndex[1] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[6];
-                ConverIndex[2] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[5];
-                ConverIndex[3] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[4];
-                ConverIndex[4] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[3];
-                ConverIndex[5] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[2];
+                ConverIndex[0] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[7];
+                ConverIndex[1] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[6];
+                ConverIndex[2] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[5];
+                ConverIndex[3] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[4];
+                ConverIndex[4] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[3];
+                ConverIndex[5] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Total_Blocks[2];
 
                 ulong TotalBlock = 0;
                 try
@@ -250,12 +250,12 @@ namespace QuataRen
                 // Uses the same byte order and the same five-byte range as the total block count,
                 // so the two values can be compared.
                 Byte[] ConverIndex1 = new Byte[7];
-                ConverIndex1[0] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[7];
-                ConverIndex1[1] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[6];
-                ConverIndex1[2] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[5];
-                ConverIndex1[3] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[4];
-                ConverIndex1[4] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[3];
-                ConverIndex1[5] = (Byte)MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[2];
+                ConverIndex1[0] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[7];
+                ConverIndex1[1] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[6];
+                ConverIndex1[2] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[5];
+                ConverIndex1[3] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[4];
+                ConverIndex1[4] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[3];
+                ConverIndex1[5] = MyVALROREX_5S_RAID_STATUSinfomation1.g_Volume0_Tag_LBA[2];
 
                 UInt64 Volume0_Tag_LBA = 0;
                 try

@@ -192,7 +192,7 @@ namespace QuataRen
                         // When no bit is set, the previous RAID_System_Status is left unchanged.
                         if (str != "")
                         {
-                            Global.combine_hdd_info[i].RAID_System_Status = defaultValue + str.ToString();
+                            Global.combine_hdd_info[i].RAID_System_Status = defaultValue + str;
                         }
 
                         str = "";
@@ -203,13 +203,13 @@ namespace QuataRen
                         if ((garrarix_INFO.HDState & 0x01) > 0)
                         {
                             str = str + "Inserted";
-                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str.ToString();
+                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str;
                         }
                         else if ((garrarix_INFO.HDState & 0x02) > 0)
                         {
                             str = str + "OK";
 
-                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str.ToString();
+                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str;
                             // Exactly one box in the primary list ends up checked, chosen by
                             // control name. Renaming those controls breaks this match.
                             foreach (CheckBox checkBox in Global.PriHDDstateList)
@@ -228,7 +228,7 @@ namespace QuataRen
                         else if ((garrarix_INFO.HDState & 0x04) > 0)
                         {
                             str = str + "OFF";
-                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str.ToString();
+                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str;
 
                             foreach (CheckBox checkBox in Global.PriHDDstateList)
                             {
@@ -245,7 +245,7 @@ namespace QuataRen
                         else if ((garrarix_INFO.HDState & 0x08) > 0)
                         {
                             str = str + "FAIL";
-                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str.ToString();
+                            Global.combine_hdd_info[i].Status_HDD1 = defaultValue + str;
 
                             foreach (CheckBox checkBox in Global.PriHDDstateList)
                             {
@@ -268,12 +268,12 @@ namespace QuataRen
                         if ((garrarix_INFO.HDState & 0x10) > 0)
                         {
                             str2 = str2 + "Inserted";
-                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2.ToString();
+                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2;
                         }
                         else if ((garrarix_INFO.HDState & 0x20) > 0)
                         {
                             str2 = str2 + "OK";
-                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2.ToString();
+                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2;
 
 
                             foreach (CheckBox checkBox in Global.SecHDDstateList)
@@ -292,7 +292,7 @@ namespace QuataRen
                         else if ((garrarix_INFO.HDState & 0x40) > 0)
                         {
                             str2 = str2 + "OFF";
-                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2.ToString();
+                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2;
 
                             foreach (CheckBox checkBox in Global.SecHDDstateList)
                             {
@@ -309,7 +309,7 @@ namespace QuataRen
                         else if ((garrarix_INFO.HDState & 0x80) > 0)
                         {
                             str2 = str2 + "FAIL";
-                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2.ToString();
+                            Global.combine_hdd_info[i].Status_HDD2 = defaultValue + str2;
 
                             foreach (CheckBox checkBox in Global.SecHDDstateList)
                             {
@@ -333,8 +333,8 @@ namespace QuataRen
                         byte[] fan_Speed = garrarix_INFO.Fan_RPM;
                         // The fan speed is little-endian over two bytes, high byte times 256 plus
                         // low byte. For example, bytes {0x10, 0x0B} give 11*256 + 16 = 2832 rpm.
-                        uint num2 = Convert.ToUInt32((int)((fan_Speed[1] * 0x10 * 0x10) + fan_Speed[0]));
-                        Global.combine_hdd_info[i].RAID_Fan_Speed_rpm = defaultValue + num2.ToString();
+                        int fanRpm = fan_Speed[1] * 256 + fan_Speed[0];
+                        Global.combine_hdd_info[i].RAID_Fan_Speed_rpm = defaultValue + fanRpm.ToString();
 
                         byte currentTemp = garrarix_INFO.CurrentTemp;
                         Global.combine_hdd_info[i].RAID_CurrentTemp = defaultValue + currentTemp.ToString();

@@ -92,7 +92,6 @@ namespace QuataRen
             Global.HDD_Firmware = firmware;
             Global.combine_hdd_info[HDDnumber].g_szFirmwareRevision = firmware;
             ulong totalSectors = info.g_dwTotalSectors1;
-            _ = totalSectors * 512uL / 1024uL / 1024uL / 1024uL;
             // The capacity is stored only for drives whose model lacks "VALROREX". For a VALROREX
             // unit the existing RAID capacity values are left as they are.
             if (Global.combine_hdd_info[HDDnumber].g_szModel.IndexOf("VALROREX") < 0)
@@ -120,11 +119,11 @@ namespace QuataRen
             Global.TmpGetInfoList.Add("Features");
             Global.TmpGetInfoList.Add(g_wFeatures.ToString());
             Global.TmpGetInfoList.Add("Model Number");
-            Global.TmpGetInfoList.Add(model.ToString());
+            Global.TmpGetInfoList.Add(model);
             Global.TmpGetInfoList.Add("Serail Number");
-            Global.TmpGetInfoList.Add(serialNumber.Trim().ToString());
+            Global.TmpGetInfoList.Add(serialNumber.Trim());
             Global.TmpGetInfoList.Add("Firmware Revision");
-            Global.TmpGetInfoList.Add(firmware.Trim().ToString());
+            Global.TmpGetInfoList.Add(firmware.Trim());
             foreach (TextBox TextBoxInfoList in Global.TextBoxInfoList)
             {
                 if (TextBoxInfoList.Name == "TextBox_PIOmode")
@@ -187,8 +186,7 @@ namespace QuataRen
         //偵測是否為ARAID
         public bool checkValrorex(int i_hdd)
         {
-            int num = i_hdd;
-            if (Global.combine_hdd_info[num].g_szHDDName.IndexOf("AS") >= 0)
+            if (Global.combine_hdd_info[i_hdd].g_szHDDName.IndexOf("AS") >= 0)
             {
                 return true;
             }
@@ -302,7 +300,6 @@ namespace QuataRen
             Global.HDD_Firmware = firmware;
             Global.combine_hdd_info[HDDnumber].g_szFirmwareRevision = firmware;
             ulong totalSectors = info.g_dwTotalSectors1;
-            _ = totalSectors * 512uL / 1024uL / 1024uL / 1024uL;
             if (model.IndexOf("VALROREX") >= 0 && !SingleMode)
             {
                 // The "\0" characters are removed before Trim, because Trim does not remove NUL

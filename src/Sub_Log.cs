@@ -69,7 +69,7 @@ namespace QuataRen
         //將SATA硬碟的Rebuild狀態記錄到Log
         public static void SATArebuild(int WhicHDD, string NewRebuild, string NewStatus)
         {
-            if (Convert.ToInt32(Global.combine_hdd_info[WhicHDD].i_RAID_Rebuild) > 0 && Convert.ToInt32(Global.combine_hdd_info[WhicHDD].i_RAID_Rebuild) < 100 && !Global.combine_hdd_info[WhicHDD].IsRebuilding)
+            if (Global.combine_hdd_info[WhicHDD].i_RAID_Rebuild > 0 && Global.combine_hdd_info[WhicHDD].i_RAID_Rebuild < 100 && !Global.combine_hdd_info[WhicHDD].IsRebuilding)
             {
                 Global.combine_hdd_info[WhicHDD].IsRebuilding = true;
                 WriteLog(Global.SATAllinfoList[WhicHDD].CodeName, WhicHDD, "311", "SATA_Rebuild_Start");

@@ -162,7 +162,7 @@ namespace QuataRen
                     // While a RAID rebuild is in progress (1..99 percent) the unit answers more
                     // slowly, so each wait is 600 ms instead of 375 ms. A value of 0 or 100 means
                     // no rebuild.
-                    if (Convert.ToInt32(Global.combine_hdd_info[p_Device].i_RAID_Rebuild) > 0 && Convert.ToInt32(Global.combine_hdd_info[p_Device].i_RAID_Rebuild) < 100)
+                    if (Global.combine_hdd_info[p_Device].i_RAID_Rebuild > 0 && Global.combine_hdd_info[p_Device].i_RAID_Rebuild < 100)
                     {
                         Delay = 600;
                     }
@@ -395,7 +395,7 @@ namespace QuataRen
                     else
                         fString = "OK";
                 }
-                else if ((UInt16)(stest.wStatusFlags & 0x0001) == 1)//T-FLAG
+                else if ((stest.wStatusFlags & 0x0001) == 1)//T-FLAG
                     fString = "";
                 else
                     fString = "OK";

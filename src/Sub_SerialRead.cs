@@ -191,7 +191,7 @@ namespace QuataRen
 		public void SerialRead(System.IO.Ports.SerialPort serialPort, int Sequence, string Command)
 		{
 			// space is always empty here, so the status strings below carry no prefix.
-			string space = (true) ? "[R] " : "";
+			string space = "[R] ";
 			space = "";
 			Debug = 0;
 			RebuildProcess = "";
