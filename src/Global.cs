@@ -170,7 +170,7 @@ namespace QuataRen
 
         //一開始讀ARAID排優先順序
         public static List<string> FirstOrderList = new List<string>();
-        //1.5.2.1 正常順序
+        //正常順序
         public static List<string> NormalOrderList = new List<string>();
 
         /// <summary>

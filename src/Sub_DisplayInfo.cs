@@ -27,11 +27,8 @@ namespace QuataRen
                             // recipes must be in the same order as the RAID entries.
                             if (Global.SATValrorexInfoList[Count].ReadSequence == WhichHDD)
                             {
-                                Console.WriteLine("#5a-1 - if");
                                 string TmpStr = Global.combine_hdd_info[Global.SATValrorexInfoList[Count].ReadSequence].RAID_CurrentTemp;
                                 Console.WriteLine("TempFrom = '" + TmpStr + "'");
-
-                                Console.WriteLine("#5a-2");
 
                                 if (String.IsNullOrEmpty(TmpStr))
                                 {
@@ -58,23 +55,17 @@ namespace QuataRen
                                         TmpStr = TmpStr.Replace("[S]", "");
                                     }
 
-                                    Console.WriteLine("#5a-3");
 
                                     try
                                     {
-                                        Console.WriteLine("#6a-1");
                                         aGauge.RangesColor = new Color[5] { Color.Red, Color.DarkKhaki, Color.MediumAquamarine, Color.DarkKhaki, Color.Red };
-                                        Console.WriteLine("#6a-2");
                                         aGauge.RangeEndValue = Global.AlarmRecipeList[Count].MaxTemp;
                                         aGauge.RangeStartValue = Global.AlarmRecipeList[Count].MinTemp;
-                                        Console.WriteLine("#6a-3");
                                         // Five bands around the recipe limits. With MinTemp 20 and
                                         // MaxTemp 50 they are 0–10 red, 10–20 khaki, 20–50
                                         // aquamarine, 50–60 khaki and 60–100 red.
                                         aGauge.RangesEndValue = new float[5] { Global.AlarmRecipeList[Count].MinTemp - 10, Global.AlarmRecipeList[Count].MinTemp, Global.AlarmRecipeList[Count].MaxTemp, Global.AlarmRecipeList[Count].MaxTemp + 10, 100 };
-                                        Console.WriteLine("#6a-4");
                                         aGauge.RangesStartValue = new float[5] { 0, Global.AlarmRecipeList[Count].MinTemp - 10, Global.AlarmRecipeList[Count].MinTemp, Global.AlarmRecipeList[Count].MaxTemp, Global.AlarmRecipeList[Count].MaxTemp + 10 };
-                                        Console.WriteLine("#6a-5");
                                         aGauge.Value = Convert.ToInt32(TmpStr);
 
                                         if (aGauge.RangeEndValue != Global.AlarmRecipeList[Count].MaxTemp)
@@ -85,13 +76,10 @@ namespace QuataRen
                                     }
                                     catch (Exception)
                                     {
-                                        Console.WriteLine("#6b-1");
                                         // After an error the gauge falls back to a single band
                                         // from 0 to 100 with the other bands empty.
                                         aGauge.RangesEndValue = new float[5] { 0, 0, 100, 0, 0 };
-                                        Console.WriteLine("#6b-2");
                                         aGauge.RangesStartValue = new float[5] { 0, 0, 0, 0, 0 };
-                                        Console.WriteLine("#6b-3");
                                         // A temperature text that is not a plain integer puts the
                                         // needle at 0.
                                         int temperature;
