@@ -71,15 +71,15 @@ namespace QuataRen
                 Byte[] MyVALROREX_5S_RAID_STATUS1 = new Byte[1024];
                 // The unmanaged buffer is sized from the byte array: 1 byte times 1024 entries
                 // gives 1024 bytes.
-                IntPtr RAID_STATUSBuffSize1 = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(MyVALROREX_5S_RAID_STATUS1[0]) * MyVALROREX_5S_RAID_STATUS1.Length);
+                IntPtr RAID_STATUSBuffer = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(MyVALROREX_5S_RAID_STATUS1[0]) * MyVALROREX_5S_RAID_STATUS1.Length);
                 VALROREX_5S_RAID_STATUS MyVALROREX_5S_RAID_STATUSinfomation1 = new VALROREX_5S_RAID_STATUS();
                 Garrarix_Template MyVALROREX_5S_RAID_STATUSinformation1p = new Garrarix_Template();
 
                 // The result is stored before the handle and buffer are released, so both are
                 // freed on success and on failure.
-                bool GotStatus = ValrorexSMART.Valrorex_5S_GET_RAID_STATUS(Ahandle1, RAID_STATUSBuffSize1, ref MyVALROREX_5S_RAID_STATUSinformation1p, ref MyVALROREX_5S_RAID_STATUSinfomation1);
+                bool GotStatus = ValrorexSMART.Valrorex_5S_GET_RAID_STATUS(Ahandle1, RAID_STATUSBuffer, ref MyVALROREX_5S_RAID_STATUSinformation1p, ref MyVALROREX_5S_RAID_STATUSinfomation1);
                 ValrorexSMART.CloseDeviceHANDLE(Ahandle1);
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(RAID_STATUSBuffSize1);
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(RAID_STATUSBuffer);
 
                 if (!GotStatus)
                 {

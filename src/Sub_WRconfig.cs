@@ -225,8 +225,8 @@ namespace QuataRen
                             Global.AlarmSettingList.Clear();
                             while (TR.Peek() > 0)
                             {
-                                string tempAlarmImage = TR.ReadLine();
-                                if (tempAlarmImage == XML_E_AlarmSettingList)
+                                string tempAlarmSetting = TR.ReadLine();
+                                if (tempAlarmSetting == XML_E_AlarmSettingList)
                                 {
                                     break;
                                 }
@@ -234,7 +234,7 @@ namespace QuataRen
                                 {
                                     // Each line is one alarm value as an integer. A non-numeric
                                     // line throws, as with the single-value numbers.
-                                    Global.AlarmSettingList.Add(Convert.ToInt32(tempAlarmImage));
+                                    Global.AlarmSettingList.Add(Convert.ToInt32(tempAlarmSetting));
                                 }
                             }
                         }
